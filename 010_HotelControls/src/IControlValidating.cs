@@ -1,0 +1,10 @@
+namespace HotelControls
+{
+    public interface IControlValidating
+    {
+        /// <summary>
+        /// Implementers check their current value when this is called.
+        /// </summary>
+        void CheckValue();
+    }
+}

@@ -4,9 +4,9 @@ using System.Text;
 
 namespace Utils
 {
-    public class ParamUtil
+    public static class ParamUtil
     {
-        public static int ToInt(object value)
+        public static int ToInt(this object value)
         {
             int ret = 0;
             if (value != null && value != DBNull.Value)
@@ -20,7 +20,7 @@ namespace Utils
             return ret;
         }
 
-        public static String ToStr(object value)
+        public static String ToStr(this object value)
         {
             String ret = "";
             if (value != null && value != DBNull.Value)
@@ -30,7 +30,7 @@ namespace Utils
             return ret;
         }
 
-        public static DateTime ToDateTime(object value)
+        public static DateTime ToDateTime(this object value)
         {
             DateTime ret = DateTime.MinValue;
             if (value != null && value != DBNull.Value)
@@ -42,7 +42,7 @@ namespace Utils
             return ret;
         }
 
-        public static bool ToBool(object value)
+        public static bool ToBool(this object value)
         {
             bool ret = false;
 
@@ -73,7 +73,7 @@ namespace Utils
             return ret;
         }
 
-        public static String byteTostring(byte[] bytes)
+        public static String byteTostring(this byte[] bytes)
         {
             String str = "";
             str = System.Text.Encoding.Default.GetString(bytes);

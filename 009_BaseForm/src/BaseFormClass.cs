@@ -102,7 +102,7 @@ namespace BaseForm
         {
 
             this.Name = "HotelForm";
-            this.ResumeLayout(false);
+            this.SuspendLayout();
             this.FormBorderStyle = FormBorderStyle.None;
             this.Padding = new Padding(5,50,5,5);
             // There is no system border, so this cap keeps a maximised window within the primary
@@ -136,7 +136,7 @@ namespace BaseForm
             this._MinButton.Click += new EventHandler(this._MinButton_Click);
             this.Controls.Add(this._MinButton);
 
-            this.SuspendLayout();
+            this.ResumeLayout(false);
             
         }
 

@@ -31,7 +31,7 @@ namespace BaseForm
         public BaseMainFormClass()
         {
             this.Name = "HotelMainForm";
-            this.ResumeLayout(false);
+            this.SuspendLayout();
             this.FormBorderStyle = FormBorderStyle.None;
             this.Padding = new Padding(5, 30, 5, 5);
             // Limits maximizing to the primary screen's working area.
@@ -52,7 +52,7 @@ namespace BaseForm
             this._CloseButton.ReadButtonImage(FormMoudle.Properties.Resources.close_a, FormMoudle.Properties.Resources.close_b, FormMoudle.Properties.Resources.close_c);
             this._CloseButton.Click += new System.EventHandler(_CloseButton_Click);
             this.Controls.Add(_CloseButton);
-            this.SuspendLayout();
+            this.ResumeLayout(false);
         }
         /// <summary>
         /// 窗口第一次显示时调用

@@ -1,11 +1,11 @@
 namespace HotelControls
 {
+    /// <summary>
+    /// 下拉框类型
+    /// </summary>
     public enum CombboBoxMod
     {
-        /// <summary>
-        /// The member comments give the meaning: input is disabled in this mode.
-        /// </summary>
-        EnableMod,//输入不可用
-        NoEnableMod//输入可用
+        EnableMod,//输入可用
+        DisableMod//输入不可用
     }
 }

@@ -3,14 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace HotelControls
 {
-	/// <summary>
-	/// Implemented by controls that a host can ask to validate: the host calls CheckValue and the
-	/// control raises its own hook.
-	/// </summary>
-	public interface IControlValidating
-	{
-		void CheckValue();
-	}
     /// <summary>
     /// 自定义下拉框
     /// </summary>
@@ -94,13 +86,5 @@ namespace HotelControls
 			   ControlValidating(this,new EventArgs());
         }
 		#endregion
-    }
-    /// <summary>
-    /// 下拉框类型
-    /// </summary>
-    public enum CombboBoxMod
-    {
-        EnableMod,
-        DisableMod
     }
 }

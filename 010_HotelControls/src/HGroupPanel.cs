@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
+using BaseForm;
 
 namespace HotelControls
 {
@@ -19,7 +20,7 @@ namespace HotelControls
         private string _TitleString;
         private bool _Fold = false;
         private bool _CanFold = true;
-        private HPartButton FoldButton;
+        private BaseFormButton FoldButton;
         /// <summary>
         /// Last height seen while unfolded; it is updated only while the button tag reads "up", so
         /// folding to 21 does not overwrite it.
@@ -144,7 +145,7 @@ namespace HotelControls
             // The top padding of 23 keeps child controls below the 20-pixel header and its divider
             // line.
             this.Padding = new Padding(3, 23, 3, 3);
-            FoldButton = new HPartButton();
+            FoldButton = new BaseFormButton();
             this.Controls.Add(FoldButton);
             FoldButton.ReadButtonImage(Properties.Resources.groupup, Properties.Resources.groupup, Properties.Resources.groupup);
             // OnSizeChanged reads this tag on every resize, so it must be set before any size

@@ -81,7 +81,7 @@ namespace MembersApp
             this.txtCod.Name = "txtCod";
             this.txtCod.Size = new System.Drawing.Size(144, 21);
             this.txtCod.TabIndex = 0;
-            this.txtCod.TextBoxType = HotelControls.HTextBox.TextBoxClassType.Normal;
+            this.txtCod.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本型;
             this.txtCod.UnderLine = false;
             this.txtCod.UnderLineColor = System.Drawing.Color.Black;
             this.txtCod.UnderLineHeigth = 1;
@@ -96,7 +96,7 @@ namespace MembersApp
             this.txtNam.Name = "txtNam";
             this.txtNam.Size = new System.Drawing.Size(144, 21);
             this.txtNam.TabIndex = 1;
-            this.txtNam.TextBoxType = HotelControls.HTextBox.TextBoxClassType.Normal;
+            this.txtNam.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本型;
             this.txtNam.UnderLine = false;
             this.txtNam.UnderLineColor = System.Drawing.Color.Black;
             this.txtNam.UnderLineHeigth = 1;
@@ -177,7 +177,7 @@ namespace MembersApp
             this.txtTZLmit.TabIndex = 3;
             this.txtTZLmit.Text = "0";
             this.txtTZLmit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTZLmit.TextBoxType = HotelControls.HTextBox.TextBoxClassType.Number;
+            this.txtTZLmit.TextBoxType = HotelControls.HTextBox.TextBoxClassType.数字型;
             this.txtTZLmit.UnderLine = false;
             this.txtTZLmit.UnderLineColor = System.Drawing.Color.Black;
             this.txtTZLmit.UnderLineHeigth = 1;

@@ -171,7 +171,7 @@ namespace MembersApp
             this.txtJF.Size = new System.Drawing.Size(175, 26);
             this.txtJF.TabIndex = 2;
             this.txtJF.Text = "0";
-            this.txtJF.TextBoxType = HotelControls.HTextBox.TextBoxClassType.数字;
+            this.txtJF.TextBoxType = HotelControls.HTextBox.TextBoxClassType.数字型;
             this.txtJF.UnderLine = false;
             this.txtJF.UnderLineColor = System.Drawing.Color.Black;
             this.txtJF.UnderLineHeigth = 1;
@@ -196,7 +196,7 @@ namespace MembersApp
             this.txtMemo.Name = "txtMemo";
             this.txtMemo.Size = new System.Drawing.Size(175, 53);
             this.txtMemo.TabIndex = 3;
-            this.txtMemo.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本;
+            this.txtMemo.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本型;
             this.txtMemo.UnderLine = false;
             this.txtMemo.UnderLineColor = System.Drawing.Color.Black;
             this.txtMemo.UnderLineHeigth = 1;

@@ -126,7 +126,7 @@ namespace MembersApp
             this.hTextBox1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.hTextBox1.Size = new System.Drawing.Size(239, 133);
             this.hTextBox1.TabIndex = 1;
-            this.hTextBox1.TextBoxType = HotelControls.HTextBox.TextBoxClassType.String;
+            this.hTextBox1.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本型;
             this.hTextBox1.UnderLine = false;
             this.hTextBox1.UnderLineColor = System.Drawing.Color.Black;
             this.hTextBox1.UnderLineHeigth = 1;

@@ -71,7 +71,7 @@ namespace MembersApp
             this.hTextBox1.Name = "hTextBox1";
             this.hTextBox1.Size = new System.Drawing.Size(156, 23);
             this.hTextBox1.TabIndex = 0;
-            this.hTextBox1.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本;
+            this.hTextBox1.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本型;
             this.hTextBox1.UnderLine = false;
             this.hTextBox1.UnderLineColor = System.Drawing.Color.Black;
             this.hTextBox1.UnderLineHeigth = 1;
@@ -95,7 +95,7 @@ namespace MembersApp
             this.hTextBox2.Name = "hTextBox2";
             this.hTextBox2.Size = new System.Drawing.Size(156, 23);
             this.hTextBox2.TabIndex = 1;
-            this.hTextBox2.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本;
+            this.hTextBox2.TextBoxType = HotelControls.HTextBox.TextBoxClassType.文本型;
             this.hTextBox2.UnderLine = false;
             this.hTextBox2.UnderLineColor = System.Drawing.Color.Black;
             this.hTextBox2.UnderLineHeigth = 1;

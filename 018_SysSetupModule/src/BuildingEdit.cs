@@ -85,7 +85,7 @@ namespace SysSetupModule
                 this.txtCName.Focus();
                 return;
             }
-            if (tstat == SysVar.TStat.AddNew)
+            if (tstat == SysVar.TStat.Add)
             {
                 if (ws.InsertbBuilding(FRTClient.FRT.FRTSysSoap.GetHeader(), tbBuilding))
                 {

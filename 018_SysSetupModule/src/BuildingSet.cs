@@ -91,7 +91,7 @@ namespace SysSetupModule
 
         protected override void btnAdd_Click(object sender, EventArgs e)
         {
-            this.tstat = SysVar.TStat.eNew;
+            this.tstat = SysVar.TStat.Add;
 
             using (BuildingEdit frm = new BuildingEdit(this.tstat, this))
             {
@@ -109,7 +109,7 @@ namespace SysSetupModule
             if (this.dgvBuild.SelectedRows.Count > 0)
             {
                 int nIdx = this.dgvBuild.SelectedRows[0].Index;
-                this.tstat = SysVar.TStat.eModi;
+                this.tstat = SysVar.TStat.Edit;
                 DataRow dr = (this.dgvBuild.Rows[nIdx].DataBoundItem as DataRowView).Row;
 
                 using (BuildingEdit frm = new BuildingEdit(tstat, dr))

@@ -94,7 +94,7 @@ namespace SysSetupModule
                 return;
             }
 
-            if (this.tstat == SysVar.TStat.eNew)
+            if (this.tstat == SysVar.TStat.Add)
             {
                 if (soap.InsertbCashClasses(FRTSysSoap.GetHeader(), cashClses))
                 {
@@ -108,7 +108,7 @@ namespace SysSetupModule
                     MessageBox.Show("新增失败！" + cashClses.LastError, "提示", MessageBoxButtons.OK);
                 }
             }
-            else if (this.tstat == SysVar.TStat.eModi)
+            else if (this.tstat == SysVar.TStat.Edit)
             {
                 if (soap.UpdatebCashClasses(FRTSysSoap.GetHeader(), cashClses))
                 {

@@ -217,7 +217,7 @@ namespace SysSetupModule
             {
                 // Only fsEdit and fsNew do anything. Any other state falls through with no call,
                 // no message, and the dialog left open.
-                if (tstat == SysLib.SysVar.TStat.fsEdit)
+                if (tstat == SysLib.SysVar.TStat.Edit)
                 {
                     bool flag = FrtClient.UpdatebConsumeItem(FRT.FRTSysSoap.GetHeader(), item);
                     // On a false result the dialog stays open with every entry intact, so the user
@@ -231,7 +231,7 @@ namespace SysSetupModule
                     this.DialogResult = DialogResult.OK;
                    
                 }
-                else if (tstat == SysLib.SysVar.TStat.fsNew)
+                else if (tstat == SysLib.SysVar.TStat.Add)
                 {
                     // UserID is set only on insert. Updates send the item without it.
                     item.UserID = SysLib.SysVar.sysinfo.UserID;

@@ -70,7 +70,7 @@ namespace SysSetupModule {
         }
 
         protected override void btnAdd_Click(object sender, EventArgs e) {
-            this.tstat = SysVar.TStat.tAdd;
+            this.tstat = SysVar.TStat.Add;
             using (ConsumeTypeEdit  frmEdit = new ConsumeTypeEdit(this.tstat,this)){
                 if (frmEdit.ShowDialog() == DialogResult.OK) {
                     this.ShowGrid();
@@ -82,7 +82,7 @@ namespace SysSetupModule {
             if (this.dgvConsumeType.Rows.Count == 0) return;
             if (this.dgvConsumeType.SelectedRows.Count > 0) {
                 int selectIndex = this.dgvConsumeType.SelectedRows[0].Index;
-                tstat = SysVar.TStat.tModify;
+                tstat = SysVar.TStat.Edit;
                 DataRow drTmp = (this.dgvConsumeType.Rows[selectIndex].DataBoundItem as DataRowView).Row;
                 using (ConsumeTypeEdit frmEdit = new ConsumeTypeEdit(tstat, drTmp)){
                     if (frmEdit.ShowDialog() == DialogResult.OK) {

@@ -100,7 +100,7 @@ namespace SysSetupModule
 
         protected override void btnAdd_Click(object sender, EventArgs e)
         {
-            tstat = SysVar.TStat.tAdd;
+            tstat = SysVar.TStat.Add;
             using (GroupEdit ge = new GroupEdit(tstat, this))
             {
                 if (ge.ShowDialog() == DialogResult.OK)
@@ -118,7 +118,7 @@ namespace SysSetupModule
             if (dgvGroup.SelectedRows.Count > 0)
             {
                 int iCurRowIndex = dgvGroup.SelectedRows[0].Index;
-                tstat = SysVar.TStat.tModi;
+                tstat = SysVar.TStat.Edit;
                 DataRowView drv = dgvGroup.SelectedRows[0].DataBoundItem as DataRowView;
                 DataRow dr = drv != null ? drv.Row : (dgvGroup.DataSource as DataTable).Rows[iCurRowIndex];
                 using (GroupEdit ge = new GroupEdit(tstat, dr))

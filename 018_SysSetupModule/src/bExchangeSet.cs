@@ -120,7 +120,7 @@ namespace SysSetupModule
         /// </summary>
         protected override void btnModi_Click(object sender, EventArgs e)
         {
-            tstat = SysLib.SysVar.TStat.Modi;
+            tstat = SysLib.SysVar.TStat.Edit;
             if (dgvbExchange.Rows.Count <= 0)
                 return;
             if (dgvbExchange.SelectedRows.Count > 0)

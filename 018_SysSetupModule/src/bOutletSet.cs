@@ -139,7 +139,7 @@ namespace SysSetupModule
             if (dgvOutlet.SelectedRows.Count > 0)
             {
                 int iSelectedIndex = dgvOutlet.SelectedRows[0].Index;
-                tstat = SysLib.SysVar.TStat.Modi;
+                tstat = SysLib.SysVar.TStat.Edit;
                 DataRow c = ((DataRowView)dgvOutlet.Rows[iSelectedIndex].DataBoundItem).Row;
                 using (bOutletEdit frm = new bOutletEdit(tstat, c))
                 {

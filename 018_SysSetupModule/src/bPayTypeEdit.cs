@@ -170,9 +170,9 @@ namespace SysSetupModule
                 item.ValidFlag = 0;
             }
 
-            // Save does nothing when tstat is neither 修改 nor 添加, which is the case for a dialog
+            // Save does nothing when tstat is neither Edit nor Add, which is the case for a dialog
             // built with the parameterless constructor.
-            if (tstat == SysLib.SysVar.TStat.修改)
+            if (tstat == SysLib.SysVar.TStat.Edit)
             {
                 if (client.UpdatebPayType(FRTSysSoap.GetHeader(), item))
                 {
@@ -186,7 +186,7 @@ namespace SysSetupModule
                     MessageBox.Show("修改信息失败！", "提示", MessageBoxButtons.OK);
                 }
             }
-            else if (tstat == SysLib.SysVar.TStat.添加)
+            else if (tstat == SysLib.SysVar.TStat.Add)
             {
                 if (client.InsertbPayType(FRTSysSoap.GetHeader(), item))
                 {

@@ -159,7 +159,7 @@ namespace SysSetupModule
         /// <param name="e"></param>
         protected override void btnAdd_Click(object sender, EventArgs e)
         {
-            tstat = SysVar.TStat.New;
+            tstat = SysVar.TStat.Add;
 
             using (bPayTypeEdit frm = new bPayTypeEdit(tstat, this))
             {
@@ -181,7 +181,7 @@ namespace SysSetupModule
 
             if (dgvbPayType.SelectedRows.Count > 0)
             {
-                tstat = SysVar.TStat.Modi;
+                tstat = SysVar.TStat.Edit;
                 //得到当前点中的行
                 int selectRowIndex = dgvbPayType.SelectedRows[0].Index;
                 DataRow dr = (dgvbPayType.Rows[selectRowIndex].DataBoundItem as DataRowView).Row;

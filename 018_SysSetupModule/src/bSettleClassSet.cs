@@ -255,7 +255,7 @@ namespace SysSetupModule
         }
         protected override void btnAdd_Click(object sender, System.EventArgs e)
         {
-            this.tstat = SysVar.TStat.AddNew;
+            this.tstat = SysVar.TStat.Add;
             using (bSettleClassEdit frmEdit = new bSettleClassEdit(this.tstat, this))
             {
                 if (frmEdit.ShowDialog() == DialogResult.OK)

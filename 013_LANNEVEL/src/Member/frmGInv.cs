@@ -217,7 +217,7 @@ namespace LANNEVEL.Member
                 giremarks = CommUtil.ReplaceStr(giremarks);
             }
             FRTClient.WebGInv.WebGInvSoapClient _ws = FRTClient.Web.WSGInvSoap.GetSoap(SysVar.MPSIP);
-            if (this.tstat == TStat.New)
+            if (this.tstat == TStat.Add)
             {
                 // A new entry uses the profile id from the add constructor, and the current user
                 // is recorded as the one who entered it.
@@ -243,7 +243,7 @@ namespace LANNEVEL.Member
                     , MessageBoxIcon.Warning);
                 }
             }
-            else if (this.tstat == TStat.Modi)
+            else if (this.tstat == TStat.Edit)
             {
                 // Edits are keyed by GIID from the row and keep the original inputer rather than
                 // the current user.

@@ -374,7 +374,7 @@ namespace LANNEVEL.SendCard
             }
             FRTClient.WebCard.WebCardSoapClient cws = WSCardSoap.GetSoap(SysVar.MPSIP);
             FRTClient.WebValue.WebValueSoapClient vws = WSValueSoap.GetSoap(SysVar.MPSIP);
-            if (tstat == SysVar.TStat.Adding)
+            if (tstat == SysVar.TStat.Add)
             {
                 // With the auto-storage setting at "Y" a typed card code may be new; otherwise
                 // only a code picked from the bound list is accepted.

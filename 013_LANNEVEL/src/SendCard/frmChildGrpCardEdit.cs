@@ -116,7 +116,7 @@ namespace LANNEVEL.SendCard
             cmbSASaler.DisplayMember = "UsrName";
             cmbSASaler.ValueMember = "UserID";
             cmbSASaler.SelectedIndex = -1;
-            DataTable dtDuty = SysVar.sysinfo.CodeInfo[SysVar.CodeType.duty];
+            DataTable dtDuty = SysVar.sysinfo.CodeInfo[SysVar.CodeType.Duty];
             cmbSADutyTitle.DataSource = dtDuty;
             cmbSADutyTitle.DisplayMember = "CodeName";
             cmbSADutyTitle.ValueMember = "CodeCode";
@@ -377,7 +377,7 @@ namespace LANNEVEL.SendCard
             }
             // In edit mode only the profile fields are passed back, with ProfileID identifying the
             // record that was loaded.
-            if (this.tstat == SysVar.TStat.EDIT)
+            if (this.tstat == SysVar.TStat.Edit)
             {
                 if (EditEvent != null)
                 {

@@ -815,7 +815,7 @@ namespace LANNEVEL.SystemSetup
 
             // Only add mode checks for duplicates on the client. In edit mode nothing here checks
             // whether the new type and code pair, or the new level, already exists.
-            if (tstat == TStat.tsAdd)
+            if (tstat == TStat.Add)
             {
                 // CheckClass returns true when the code and type pair is already taken. Note the
                 // argument order here is code first, then type.

@@ -392,7 +392,7 @@ namespace LANNEVEL.SystemSetup
             }
             FRTClient.WebPRule.WebPRuleSoapClient wprule = FRTClient.Web.WSPRuleSoap.GetSoap(SysVar.MPSIP);
             // The name-uniqueness check runs only when adding. An edit is sent without it.
-            if (tstat == SysVar.TStat.adds)
+            if (tstat == SysVar.TStat.Add)
             {
                 // A false result means the name is already taken.
                 if (!wprule.CheckPRuleName(FRTClient.Web.WSPRuleSoap.GetHeader(), strName))

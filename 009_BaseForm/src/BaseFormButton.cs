@@ -5,14 +5,14 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.Drawing.Design;
 
-namespace HotelControls
+namespace BaseForm
 {
     /// <summary>
     /// Image button: it draws one of three caller-supplied images, stretched to the full client
     /// area, chosen by the last mouse event.
     /// </summary>
     [DefaultEvent("Click")]
-    class HPartButton : Control
+    public class BaseFormButton : Control, IButtonControl
     {
         #region Property
         /// <summary>
@@ -62,10 +62,12 @@ namespace HotelControls
             get { return _xOffset; }
             set { _xOffset = value; }
         }
+        [Browsable(false)]
+        public DialogResult DialogResult { get; set; }
         #endregion
 
         #region Construction
-        public HPartButton()
+        public BaseFormButton()
         {
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
@@ -91,22 +93,22 @@ namespace HotelControls
         {
             // Release goes back to the hover image, because the pointer is still over the control.
             BackImage = MoveImage;
+            this.Invalidate();
         }
-        /// <summary>
-        /// The mouse handlers change the image but do not invalidate, so the new picture appears
-        /// only at the next repaint.
-        /// </summary>
         void BaseFormButton_MouseDown(object sender, MouseEventArgs e)
         {
             BackImage = DownImage;
+            this.Invalidate();
         }
         void BaseFormButton_MouseEnter(object sender, EventArgs e)
         {
             BackImage = MoveImage;
+            this.Invalidate();
         }
         void BaseFormButton_MouseLeave(object sender, EventArgs e)
         {
             BackImage = NormalImage;
+            this.Invalidate();
         }
         #endregion
 
@@ -121,6 +123,13 @@ namespace HotelControls
             DownImage = down;
             BackImage = NormalImage;
             this.Refresh();
+        }
+        public void NotifyDefault(bool value)
+        {
+        }
+        public void PerformClick()
+        {
+            this.OnClick(EventArgs.Empty);
         }
         #endregion
     }

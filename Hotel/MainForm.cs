@@ -1,0 +1,56 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using BaseForm;
+using LANNEVEL.ClsLib;
+using SomeControls;
+
+namespace Hotel
+{
+    /// <summary>
+    /// 主界面:每个功能一个工具栏按钮,单击打开对应窗体
+    /// </summary>
+    public class MainForm : BaseMainFormClass
+    {
+        private FlowLayoutPanel toolBar;
+
+        public MainForm()
+        {
+            this.Text = "酒店前台管理系统";
+            this.Size = new Size(1024, 768);
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Padding = new Padding(3, 30, 3, 5);
+            this.IsMdiContainer = true;
+            this.CloseEvent += delegate { this.Close(); };
+            toolBar = new FlowLayoutPanel();
+            toolBar.Dock = DockStyle.Top;
+            toolBar.Height = 80;
+            toolBar.BackColor = Color.FromArgb(240, 255, 255);
+            this.Controls.Add(toolBar);
+            // 子窗体显示在MdiClient中,内容面板不用
+            this._MainPanel.Visible = false;
+        }
+
+        /// <summary>
+        /// 添加一个功能按钮
+        /// </summary>
+        public MyToolBarButton AddButton(string text, string classLibrary, string formName, string parms)
+        {
+            MyToolBarButton btn = new MyToolBarButton();
+            btn.ModelText = text;
+            btn.ClassLibrary = classLibrary;
+            btn.FormName = formName;
+            btn.Parms = parms;
+            btn.Size = new Size(80, 80);
+            btn.Click += ToolBarButton_Click;
+            toolBar.Controls.Add(btn);
+            return btn;
+        }
+
+        private void ToolBarButton_Click(object sender, EventArgs e)
+        {
+            MyToolBarButton btn = (MyToolBarButton)sender;
+            CWindow.ShowWindow(btn.ClassLibrary, btn.FormName, this);
+        }
+    }
+}

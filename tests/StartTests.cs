@@ -1,0 +1,36 @@
+using System.IO;
+using System.Windows.Forms;
+using Hotel;
+using SysLib;
+using Utils;
+using Xunit;
+
+namespace Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void Start_ReadsHotelIniIntoSysVar()
+        {
+            Program.LoadSetting(new IniHelper());
+            Assert.Equal("127.0.0.1", SysVar.FRTIP);
+            Assert.Equal("127.0.0.1", SysVar.MPSIP);
+            Assert.False(string.IsNullOrEmpty(SysVar.HotelID));
+            Assert.False(string.IsNullOrEmpty(SysVar.sysinfo.UserID));
+            Assert.False(SysVar.HasLANNEVEL);
+        }
+
+        [Fact]
+        public void MainForm_ButtonOpensItsScreenOnce()
+        {
+            MainForm main = new MainForm();
+            main.Show();
+            IButtonControl btn = main.AddButton("测试", "HotelControls", "HotelControls.Form1", "");
+            btn.PerformClick();
+            btn.PerformClick();
+            Assert.Single(main.MdiChildren);
+            Assert.IsType<HotelControls.Form1>(main.MdiChildren[0]);
+            main.Close();
+        }
+    }
+}

@@ -8,6 +8,7 @@ need=()
 command -v mono >/dev/null || need+=(mono-devel)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
 [ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/libgdiplus.so.0 ] || need+=(libgdiplus)
+ldconfig -p | grep -q libsqlite3.so.0 || need+=(libsqlite3-0)
 fc-list :lang=zh 2>/dev/null | grep -q . || need+=(fontconfig fonts-droid-fallback)
 if [ ${#need[@]} -gt 0 ]; then
     SUDO=""; [ "$(id -u)" = 0 ] || SUDO=sudo
@@ -22,7 +23,7 @@ case "${1:-}" in
 test)
     dotnet build Hotel.slnx
     runner=$(find "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')"xunit.runner.console/2.9.3 -name xunit.console.exe -path '*net452*' | head -n 1)
-    gui mono "$runner" tests/bin/Debug/Tests.dll -parallel none
+    FRT_DB=$(mktemp -u /tmp/FRT.XXXXXX.db) gui mono "$runner" tests/bin/Debug/Tests.dll -parallel none
     ;;
 start)
     [ -e Hotel/bin/Debug/Hotel.exe ] || dotnet build Hotel.slnx

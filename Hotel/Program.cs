@@ -1,5 +1,8 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
+using FRTClient.FRT;
+using FRTClient.FRTSys;
 using SysLib;
 using Utils;
 
@@ -11,6 +14,7 @@ namespace Hotel
         static void Main()
         {
             LoadSetting(new IniHelper());
+            LoadServerData();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             SysVar.MainWnd = new MainForm();
@@ -29,6 +33,20 @@ namespace Hotel
             SysVar.sysinfo.UserName = ini.ReadValue("FRT", "UserName");
             SysVar.sysinfo.WorkStation = ini.ReadValue("FRT", "WorkStation");
             SysVar.sysinfo.AreaCode = ini.ReadValue("FRT", "AreaCode");
+        }
+
+        /// <summary>
+        /// 从服务器取酒店用户、本酒店资料和代码表
+        /// </summary>
+        public static void LoadServerData()
+        {
+            FRTSysSoapClient soap = FRTSysSoap.GetSoap(SysVar.FRTIP);
+            string hotel = "HotelID = '" + CommUtil.ReplaceStr(SysVar.HotelID) + "'";
+            SysVar.HotelUser = soap.SelectCodeInfo(FRTSysSoap.GetHeader(), "uUser", "HotelID,UserID,UsrName", "");
+            SysVar.HotelData = CommUtil.CopyToDataTable(soap.SelectCodeInfo(FRTSysSoap.GetHeader(), "bHotel", "*", ""), hotel);
+            DataTable codes = soap.SelectCodeInfo(FRTSysSoap.GetHeader(), "bCode", "HotelID,CodeType,CodeCode,CodeName", "");
+            foreach (SysVar.CodeType ct in Enum.GetValues(typeof(SysVar.CodeType)))
+                SysVar.sysinfo.CodeInfo[ct] = CommUtil.CopyToDataTable(codes, hotel + " and CodeType = '" + ct + "'");
         }
     }
 }

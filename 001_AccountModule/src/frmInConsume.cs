@@ -712,7 +712,7 @@ namespace AccountModule
             foreach (Control c in pnlItem.Controls)
             {
                 // Compares the runtime type name, and looks only at direct children of pnlItem.
-                if (c.GetType().ToString() == "BaseTools.Controls.MyKeyboard")
+                if (c.GetType().ToString() == "ConsumeModule.Keyboard")
                 {
                     return true;
                 }

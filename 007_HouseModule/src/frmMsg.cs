@@ -11,7 +11,6 @@ using FRTClient.FRT;
 using Utils;
 using SysLib;
 
-using BaseTools.UD;
 
 namespace HouseModule
 {

@@ -58,7 +58,10 @@ namespace FRTClient
                 DataTable dt = new DataTable();
                 dt.Load(rd);
                 foreach (DataColumn c in dt.Columns)
+                {
                     c.ReadOnly = false;
+                    c.MaxLength = -1;
+                }
                 return dt;
             }
         }

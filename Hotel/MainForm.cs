@@ -29,6 +29,15 @@ namespace Hotel
             this.Controls.Add(toolBar);
             // 子窗体显示在MdiClient中,内容面板不用
             this._MainPanel.Visible = false;
+            AddButton("建筑信息", "SysSetupModule", "SysSetupModule.BuildingSet", "");
+            AddButton("班次设置", "SysSetupModule", "SysSetupModule.CashClassSet", "");
+            AddButton("消费类型", "SysSetupModule", "SysSetupModule.ConsumeTypeSet", "");
+            AddButton("消费项目", "SysSetupModule", "SysSetupModule.ConsumeItemSet", "");
+            AddButton("工作岗位", "SysSetupModule", "SysSetupModule.GroupSet", "");
+            AddButton("汇率维护", "SysSetupModule", "SysSetupModule.bExchangeSet", "");
+            AddButton("营业点", "SysSetupModule", "SysSetupModule.bOutletSet", "");
+            AddButton("付款方式", "SysSetupModule", "SysSetupModule.bPayTypeSet", "");
+            AddButton("付款类别", "SysSetupModule", "SysSetupModule.bSettleClassSet", "");
         }
 
         /// <summary>

@@ -23,13 +23,14 @@ namespace Tests
         [Fact]
         public void MainForm_ButtonOpensItsScreenOnce()
         {
+            TestDb.Use();
             MainForm main = new MainForm();
             main.Show();
-            IButtonControl btn = main.AddButton("测试", "HotelControls", "HotelControls.Form1", "");
+            IButtonControl btn = Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "建筑信息");
             btn.PerformClick();
             btn.PerformClick();
             Assert.Single(main.MdiChildren);
-            Assert.IsType<HotelControls.Form1>(main.MdiChildren[0]);
+            Assert.IsType<SysSetupModule.BuildingSet>(main.MdiChildren[0]);
             main.Close();
         }
     }

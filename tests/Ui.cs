@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Tests
@@ -8,6 +11,41 @@ namespace Tests
     /// </summary>
     static class Ui
     {
+        /// <summary>
+        /// Runs action; every message box it shows is answered with answer, and every other modal dialog is
+        /// handed once to dialog (which fills it and presses its buttons). Returns the messages shown.
+        /// </summary>
+        public static List<string> Run(Action action, DialogResult answer = DialogResult.Yes, Action<Form> dialog = null)
+        {
+            List<string> messages = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 20 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || !seen.Add(f)) continue;
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = answer;
+                    }
+                    else if (dialog != null)
+                        dialog(f);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return messages;
+        }
+
         public static void Click(Control parent, string text)
         {
             ((IButtonControl)Find<ButtonBase>(parent, b => b.Text.Replace("(&", "(").StartsWith(text))).PerformClick();

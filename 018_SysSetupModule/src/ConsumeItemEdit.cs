@@ -1,6 +1,7 @@
 using BaseTools.UI;
 using FRTClient;
 using FRTClient.FRT;
+using FRT = FRTClient.FRT;
 using FRTClient.FRTSys;
 using System;
 using System.ComponentModel;
@@ -656,6 +657,7 @@ namespace SysSetupModule
             this.cmbConsTypeID.sWhere = null;
             this.cmbConsTypeID.TabIndex = 43;
             this.cmbConsTypeID.Value = "";
+            this.cmbConsTypeID.OnClickButton += new BaseTools.Controls.BtnTextBox.ClickButtonDelegate(this.cmbConsTypeID_OnClickButton);
             //txtBonusAmount//
             this.txtBonusAmount.Enabled = false;
             this.txtBonusAmount.ImeMode = System.Windows.Forms.ImeMode.KatakanaHalf;

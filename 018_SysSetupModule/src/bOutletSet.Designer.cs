@@ -91,6 +91,7 @@ namespace SysSetupModule
             this.dgvOutlet.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvOutlet.Size = new System.Drawing.Size(825, 391);
             this.dgvOutlet.TabIndex = 0;
+            this.dgvOutlet.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSettleClassSet_CellDoubleClick);
             // 
             // ColCode
             // 

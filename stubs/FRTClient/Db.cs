@@ -110,12 +110,13 @@ namespace FRTClient
         }
 
         /// <summary>
-        /// Updates the row whose key columns match, setting every other column the row has.
+        /// Updates the row whose key columns match, setting every other column the row has a value for
+        /// (a null property was not sent and keeps the stored value).
         /// </summary>
         internal static bool Update(string table, object row, params string[] keys)
         {
             Dictionary<string, object> values = Columns(table, row);
-            List<string> set = values.Keys.Where(k => !keys.Contains(k, StringComparer.OrdinalIgnoreCase)).ToList();
+            List<string> set = values.Keys.Where(k => !keys.Contains(k, StringComparer.OrdinalIgnoreCase) && values[k] != null).ToList();
             List<object> args = set.Select(k => values[k]).Concat(keys.Select(k => values[k])).ToList();
             string sql = "update " + table + " set " + string.Join(",", set.Select((k, i) => k + "=@p" + i))
                 + " where " + string.Join(" and ", keys.Select((k, i) => k + "=@p" + (set.Count + i)));

@@ -13,3 +13,4 @@ create table if not exists bExchange (HotelID varchar, Code varchar, Sign varcha
 create table if not exists bOutlet (HotelID varchar, Code varchar, CName varchar, EName varchar, Category varchar, Connectstr varchar, Datawindow varchar, Flag varchar, Remarks varchar, primary key (HotelID, Code));
 create table if not exists bSettleClass (HotelID varchar, ClassID varchar, CName varchar, EName varchar, InterfaceName varchar, primary key (HotelID, ClassID));
 create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0);
+create table if not exists mItem (ItemCode varchar primary key, ItemName varchar, ItemDebitCredit varchar);

@@ -121,17 +121,11 @@ namespace FRTClient.FRTSys
         }
 
         /// <summary>
-        /// Updates the item by HotelID and ItemID. The caller sends no UserID on update: the one
-        /// stored at insert is kept.
+        /// Updates the item by HotelID and ItemID; the UserID stored at insert stays.
         /// </summary>
         public bool UpdatebConsumeItem(SoapHeader h, bConsumeItem item)
         {
-            object user = Db.Scalar("select UserID from bConsumeItem where HotelID=@p0 and ItemID=@p1", item.HotelID, item.ItemID);
-            if (!Db.Update("bConsumeItem", item, "HotelID", "ItemID"))
-                return false;
-            if (item.UserID == null && user != null && user != DBNull.Value)
-                Db.Execute("update bConsumeItem set UserID=@p0 where HotelID=@p1 and ItemID=@p2", user, item.HotelID, item.ItemID);
-            return true;
+            return Db.Update("bConsumeItem", item, "HotelID", "ItemID");
         }
 
         public bool DeletebConsumeItem(SoapHeader h, bConsumeItem item)

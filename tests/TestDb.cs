@@ -16,7 +16,7 @@ namespace Tests
             File.Delete(path);
             Environment.SetEnvironmentVariable("FRT_DB", path);
             SysVar.HotelID = "0001";
-            FRTClient.FRT.FRTSysSoap.GetParaValue("", "");
+            FRTClient.FRT.FRTSysSoap.GetParaValue("", ""); // the stand-in makes the tables on first use
         }
 
         public static void Exec(string sql, params object[] args)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseForm;
@@ -13,6 +14,7 @@ namespace Hotel
     public class MainForm : BaseMainFormClass
     {
         private FlowLayoutPanel toolBar;
+        private Dictionary<MyToolBarButton, Action> openers = new Dictionary<MyToolBarButton, Action>();
 
         public MainForm()
         {
@@ -56,10 +58,62 @@ namespace Hotel
             return btn;
         }
 
+        /// <summary>
+        /// 添加一个功能按钮,单击时执行open(构造需参数的窗体先取参数再打开)
+        /// </summary>
+        public MyToolBarButton AddButton(string text, Action open)
+        {
+            MyToolBarButton btn = AddButton(text, "", text, "");
+            openers[btn] = open;
+            return btn;
+        }
+
         private void ToolBarButton_Click(object sender, EventArgs e)
         {
             MyToolBarButton btn = (MyToolBarButton)sender;
-            CWindow.ShowWindow(btn.ClassLibrary, btn.FormName, this);
+            Action open;
+            if (openers.TryGetValue(btn, out open))
+                open();
+            else
+                CWindow.ShowWindow(btn.ClassLibrary, btn.FormName, this);
+        }
+
+        /// <summary>
+        /// 在主窗体中显示子窗体
+        /// </summary>
+        public void ShowChild(Form form)
+        {
+            form.MdiParent = this;
+            form.Show();
+        }
+
+        /// <summary>
+        /// 取在住帐户号,取消时返回null
+        /// </summary>
+        public string PickAccount()
+        {
+            return Ask("帐户号");
+        }
+
+        /// <summary>
+        /// 输入一个值,取消时返回null
+        /// </summary>
+        public string Ask(string caption)
+        {
+            using (Form f = new Form())
+            {
+                TextBox txt = new TextBox { Left = 10, Top = 10, Width = 200 };
+                Button ok = new Button { Text = "确定", Left = 10, Top = 40, DialogResult = DialogResult.OK };
+                Button cancel = new Button { Text = "取消", Left = 110, Top = 40, DialogResult = DialogResult.Cancel };
+                f.Text = caption;
+                f.ClientSize = new Size(220, 75);
+                f.FormBorderStyle = FormBorderStyle.FixedDialog;
+                f.StartPosition = FormStartPosition.CenterParent;
+                f.Controls.AddRange(new Control[] { txt, ok, cancel });
+                f.AcceptButton = ok;
+                f.CancelButton = cancel;
+                return f.ShowDialog(this) == DialogResult.OK ? txt.Text : null;
+            }
         }
     }
 }

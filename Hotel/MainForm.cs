@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseForm;
+using HouseModule;
 using LANNEVEL.ClsLib;
 using SomeControls;
 
@@ -40,6 +41,13 @@ namespace Hotel
             AddButton("营业点", "SysSetupModule", "SysSetupModule.bOutletSet", "");
             AddButton("付款方式", "SysSetupModule", "SysSetupModule.bPayTypeSet", "");
             AddButton("付款类别", "SysSetupModule", "SysSetupModule.bSettleClassSet", "");
+            AddButton("留言信息", () =>
+            {
+                frmSelRoom sel = SelectAccount();
+                if (sel == null) return;
+                using (frmMsg frm = new frmMsg(new List<string> { sel.AccID.ToString() }, sel.GuestName, sel.sRMNo))
+                    frm.ShowDialog(this);
+            });
         }
 
         /// <summary>
@@ -92,7 +100,17 @@ namespace Hotel
         /// </summary>
         public string PickAccount()
         {
-            return Ask("帐户号");
+            frmSelRoom sel = SelectAccount();
+            return sel == null ? null : sel.AccID.ToString();
+        }
+
+        /// <summary>
+        /// 在住帐户选择窗口,确定时返回该窗口(取AccID、sRMNo、GuestName),取消时返回null
+        /// </summary>
+        private frmSelRoom SelectAccount()
+        {
+            using (frmSelRoom frm = new frmSelRoom("AccID", ""))
+                return frm.ShowDialog(this) == DialogResult.OK ? frm : null;
         }
 
         /// <summary>

@@ -79,6 +79,8 @@ namespace HouseModule
             this.ColLastopt = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.RowIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColIsDB = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColCategory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColSendMode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvMessege)).BeginInit();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
@@ -101,7 +103,9 @@ namespace HouseModule
             this.ColStatus,
             this.ColFlag,
             this.RowIndex,
-            this.ColIsDB});
+            this.ColIsDB,
+            this.ColCategory,
+            this.ColSendMode});
             this.dgvMessege.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.dgvMessege.Location = new System.Drawing.Point(4, 8);
             this.dgvMessege.MultiSelect = false;
@@ -464,6 +468,7 @@ namespace HouseModule
             this.txtCategory.TabIndex = 30;
             this.txtCategory.Tag = "Category";
             this.txtCategory.Value = "";
+            this.txtCategory.TextChanged += new System.EventHandler(this.txtCategory_TextChanged);
             // 
             // txtSendMode
             // 
@@ -485,6 +490,7 @@ namespace HouseModule
             this.txtSendMode.TabIndex = 29;
             this.txtSendMode.Tag = "SendMode";
             this.txtSendMode.Value = "";
+            this.txtSendMode.TextChanged += new System.EventHandler(this.txtSendMode_TextChanged);
             // 
             // txtReadMode
             // 
@@ -726,6 +732,16 @@ namespace HouseModule
             this.ColIsDB.ReadOnly = true;
             this.ColIsDB.Visible = false;
             // 
+            // ColCategory
+            // 
+            this.ColCategory.Name = "ColCategory";
+            this.ColCategory.Visible = false;
+            // 
+            // ColSendMode
+            // 
+            this.ColSendMode.Name = "ColSendMode";
+            this.ColSendMode.Visible = false;
+            // 
             // frmMsg
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -808,5 +824,7 @@ namespace HouseModule
         private System.Windows.Forms.DataGridViewCheckBoxColumn ColFlag;
         private System.Windows.Forms.DataGridViewTextBoxColumn RowIndex;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColIsDB;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColCategory;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColSendMode;
     }
 }

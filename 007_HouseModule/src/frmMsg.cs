@@ -102,6 +102,8 @@ namespace HouseModule
                     dgvMessege.Rows[r].Cells["ColClerk"].Value = ParamUtil.ToStr(dt.Rows[i]["Clerk"]);
                     dgvMessege.Rows[r].Cells["ColMsgID"].Value = ParamUtil.ToInt(dt.Rows[i]["MsgID"]);
                     dgvMessege.Rows[r].Cells["ColLastopt"].Value = ParamUtil.ToStr(dt.Rows[i]["Lastopt"]);
+                    dgvMessege.Rows[r].Cells["ColCategory"].Value = ParamUtil.ToStr(dt.Rows[i]["Category"]);
+                    dgvMessege.Rows[r].Cells["ColSendMode"].Value = ParamUtil.ToStr(dt.Rows[i]["SendMode"]);
                     // 1 marks a row that came from the server. btnDelRow_Click compares this
                     // cell's text with "1" to decide whether the MsgID must be remembered for
                     // deletion.
@@ -131,11 +133,32 @@ namespace HouseModule
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            List<cMessage> lMo = new List<cMessage>();
+            for (int i = 0; i < dgvMessege.Rows.Count; i++)
+            {
+                cMessage mo = new cMessage();
+                SetMo(i, mo);
+                if (ParamUtil.ToInt(dgvMessege.Rows[i].Cells["ColIsDB"].Value) == 1)
+                {
+                    mo.MsgID = ParamUtil.ToInt(dgvMessege.Rows[i].Cells["ColMsgID"].Value);
+                }
+                lMo.Add(mo);
+            }
+            FRTHouseSoapClient s = FRTHouseSoap.GetSoap(SysVar.FRTIP);
+            if (!s.SaveMessage(FRTHouseSoap.GetHeader(), SysVar.HotelID, lMo.ToArray(), _lDel.ToArray()))
+            {
+                MessageBox.Show("保存失败！");
+            }
+            _lDel.Clear();
+            dgvMessege.Rows.Clear();
+            ShowDgv(_AccID);
+            // The first row is selected while still empty, so its details are loaded again here.
+            dgvMessege_SelectionChanged(sender, e);
         }
 
         /// <summary>
         /// Copies grid row i into mo. Clerk is always the current user, not the value shown in the
-        /// row. Category and SendMode are read from columns the designer does not add to the grid.
+        /// row. Category and SendMode are read from hidden columns.
         /// </summary>
         private void SetMo(int i, cMessage mo)
         {
@@ -255,6 +278,21 @@ namespace HouseModule
             if (dgvMessege.SelectedRows.Count > 0)
             {
                 int i = ParamUtil.ToInt(dgvMessege.SelectedRows[0].Cells["RowIndex"].Value);
+                DataGridViewRow row = dgvMessege.SelectedRows[0];
+                txtCategory.SelectValue = ParamUtil.ToStr(row.Cells["ColCategory"].Value);
+                txtSendMode.SelectValue = ParamUtil.ToStr(row.Cells["ColSendMode"].Value);
+                txtRMNo.Text = ParamUtil.ToStr(row.Cells["ColRmNo"].Value);
+                txtAccID.Text = ParamUtil.ToStr(row.Cells["ColAccID"].Value);
+                txtGstName.Text = ParamUtil.ToStr(row.Cells["ColGstName"].Value);
+                txtContent.Text = ParamUtil.ToStr(row.Cells["ColContent"].Value);
+                txtClerk.Text = ParamUtil.ToStr(row.Cells["ColClerk"].Value);
+                txtLastopt.Text = ParamUtil.ToStr(row.Cells["ColLastopt"].Value);
+                if (row.Cells["ColSendDate"].Value != null)
+                {
+                    dtSendDate.Value = ParamUtil.ToDateTime(row.Cells["ColSendDate"].Value);
+                }
+                chkStatus.Checked = ParamUtil.ToBool(row.Cells["ColStatus"].Value);
+                chkFlag.Checked = ParamUtil.ToBool(row.Cells["ColFlag"].Value);
             }
         }
 
@@ -266,6 +304,7 @@ namespace HouseModule
                 {
                     txtRMNo.Text = frm.sRMNo;
                     txtAccID.Text = frm.AccID.ToString();
+                    txtGstName.Text = frm.GuestName;
                 }
             }
         }
@@ -330,6 +369,22 @@ namespace HouseModule
             if (dgvMessege.SelectedRows.Count > 0)
             {
                 dgvMessege.SelectedRows[0].Cells["ColContent"].Value = txtContent.Text;
+            }
+        }
+
+        private void txtCategory_TextChanged(object sender, EventArgs e)
+        {
+            if (dgvMessege.SelectedRows.Count > 0)
+            {
+                dgvMessege.SelectedRows[0].Cells["ColCategory"].Value = txtCategory.SelectValue;
+            }
+        }
+
+        private void txtSendMode_TextChanged(object sender, EventArgs e)
+        {
+            if (dgvMessege.SelectedRows.Count > 0)
+            {
+                dgvMessege.SelectedRows[0].Cells["ColSendMode"].Value = txtSendMode.SelectValue;
             }
         }
 

@@ -33,16 +33,22 @@ namespace HouseModule
             _SelType = SelType;
             //取得数据.
             DataTable dt = new DataTable();
-            // Only the room-number type loads rows from the service; other types leave both grids
-            // unfilled here.
-            if (SelType == "RMNo")
+            // The room-number and account types list the open accounts; other types list the bills
+            // of the account strID.
+            FRTClient.FRTHouse.FRTHouseSoapClient soapHouse = FRTHouseSoap.GetSoap(SysVar.FRTIP);
+            if (SelType == "RMNo" || SelType == "AccID")
             {
                 // The bill grid sits on top of the guest grid in the panel, so hiding it shows the
                 // guest grid.
                 dgvFolio.Visible = false; //隐藏帐单
-                FRTClient.FRTHouse.FRTHouseSoapClient soapHouse = FRTHouseSoap.GetSoap(SysVar.FRTIP);
                 dt = soapHouse.SelectOpenAccID(FRTHouseSoap.GetHeader(), SysVar.HotelID, "");
                 dgvgrest.DataSource = dt;
+            }
+            else
+            {
+                dgvgrest.Visible = false;
+                dgvFolio.Dock = DockStyle.Fill;
+                dgvFolio.DataSource = soapHouse.SelectFolio(FRTHouseSoap.GetHeader(), SysVar.HotelID, strID);
             }
         }
 

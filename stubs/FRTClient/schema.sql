@@ -14,3 +14,5 @@ create table if not exists bOutlet (HotelID varchar, Code varchar, CName varchar
 create table if not exists bSettleClass (HotelID varchar, ClassID varchar, CName varchar, EName varchar, InterfaceName varchar, primary key (HotelID, ClassID));
 create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0);
 create table if not exists mItem (ItemCode varchar primary key, ItemName varchar, ItemDebitCredit varchar);
+create table if not exists fFolio (FolioID integer primary key autoincrement, HotelID varchar, AccID int, FolioCode varchar, FolioName varchar, PayMthd varchar, FolioStatus varchar, CreditLmt decimal(18,2), Remarks varchar);
+create table if not exists fMessage (MsgID integer primary key autoincrement, HotelID varchar, AccID int, RmNo varchar, GstName varchar, Category varchar, SendDate datetime, SendMode varchar, Content varchar, Clerk varchar, Status int, Flag int, Lastopt varchar);

@@ -40,6 +40,24 @@ namespace Hotel
             AddButton("营业点", "SysSetupModule", "SysSetupModule.bOutletSet", "");
             AddButton("付款方式", "SysSetupModule", "SysSetupModule.bPayTypeSet", "");
             AddButton("付款类别", "SysSetupModule", "SysSetupModule.bSettleClassSet", "");
+            AddButton("积分帐户", "LANNEVEL", "LANNEVEL.PAcc.frmPAcc", "");
+            AddButton("赠送项目", () =>
+            {
+                int profileID;
+                if (int.TryParse(Ask("会员编号"), out profileID))
+                    using (LANNEVEL.Member.frmGInv f = new LANNEVEL.Member.frmGInv(SysLib.SysVar.TStat.Add, profileID))
+                        f.ShowDialog(this);
+            });
+            AddButton("帐单明细", () =>
+            {
+                using (LANNEVEL.Member.frmBillEdit f = new LANNEVEL.Member.frmBillEdit(SysLib.SysVar.TStat.Add))
+                {
+                    f.AddEvent += (itemCode, debit, credit, descript, rmType, rmNo, rateCode, date, shift, inputer, inputTime, state, remarks, itemName, usrName, stateName) =>
+                        MessageBox.Show(this, itemName + "  借方:" + debit + "  贷方:" + credit + "  " + descript + Environment.NewLine
+                            + "房号:" + rmNo + "  营业日期:" + date.ToString("yyyy-MM-dd") + "  收银员:" + usrName + "  " + stateName, "帐单明细");
+                    f.ShowDialog(this);
+                }
+            });
         }
 
         /// <summary>

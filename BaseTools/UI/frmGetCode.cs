@@ -45,6 +45,10 @@ namespace BaseTools.UI
                 case "Employee":
                 case "Saler":
                     return Codes(CommUtil.CopyToDataTable(SysVar.HotelUser, "HotelID = '" + CommUtil.ReplaceStr(SysVar.HotelID) + "'"), "UserID", "UsrName");
+                case "OutletID":
+                    return Codes(FRTClient.Web.WSOutletSoap.GetSoap(SysVar.MPSIP).GetsOutLetWere(FRTClient.Web.WSOutletSoap.GetHeader(), ""), "OutletID", "OutletName");
+                case "mItem":
+                    return Codes(FRTClient.Web.WSItemSoap.GetSoap(SysVar.MPSIP).GetmItemWere(FRTClient.Web.WSItemSoap.GetHeader(), ""), "ItemCode", "ItemName");
                 case "duty":
                     return Codes(SysVar.sysinfo.CodeInfo[SysVar.CodeType.Duty], "CodeCode", "CodeName");
                 default:

@@ -157,7 +157,7 @@ namespace LANNEVEL.Member
             int[] PTIDArr = PTID.ToArray();
             if (!pTransSoap.Edit(WSPTransSoap.GetHeader(), PTIDArr, _ProfileID, PaccID, dtPacc, SysVar.sysinfo.UserID, SysVar.sysinfo.WorkStation, ref strErr))
             {
-                MessageBox.Show("保存失败-" + strDataGridError, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("保存失败-" + strErr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             this.Close();

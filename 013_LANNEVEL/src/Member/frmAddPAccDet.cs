@@ -31,8 +31,8 @@ namespace LANNEVEL.Member
             cmbOutlet = DialogLayout.Field(this, "营业点：", "cmbOutlet", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 0);
             cmbItem = DialogLayout.Field(this, "记帐项目：", "cmbItem", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 1);
             txtPTPoint = DialogLayout.Field(this, "积分分数：", "txtPTPoint", new NumberTextBox { point_cout = 2 }, 2);
-            dtpPTDate = DialogLayout.Field(this, "积分日期：", "dtpPTDate", new DateTimePicker(), 3);
-            dtpValidDate = DialogLayout.Field(this, "有效日期：", "dtpValidDate", new DateTimePicker { Value = DateTime.Today.AddYears(1) }, 4);
+            dtpPTDate = DialogLayout.Field(this, "积分日期：", "dtpPTDate", new DateTimePicker { Format = DateTimePickerFormat.Short }, 3);
+            dtpValidDate = DialogLayout.Field(this, "有效日期：", "dtpValidDate", new DateTimePicker { Format = DateTimePickerFormat.Short, Value = DateTime.Today.AddYears(1) }, 4);
             txtRemarks = DialogLayout.Field(this, "备注：", "txtRemarks", new TextBox(), 5);
             DialogLayout.Button(this, "btnOK", "确定", 110, 195, btnOK_Click);
             DialogLayout.Button(this, "btnCancel", "取消", 210, 195, delegate { this.Close(); });

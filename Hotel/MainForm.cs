@@ -40,6 +40,7 @@ namespace Hotel
             AddButton("营业点", "SysSetupModule", "SysSetupModule.bOutletSet", "");
             AddButton("付款方式", "SysSetupModule", "SysSetupModule.bPayTypeSet", "");
             AddButton("付款类别", "SysSetupModule", "SysSetupModule.bSettleClassSet", "");
+            AddButton("消费入账", () => { string acc = PickAccount(); if (acc != null) using (Form f = new AccountModule.frmInConsume(acc)) f.ShowDialog(this); });
         }
 
         /// <summary>

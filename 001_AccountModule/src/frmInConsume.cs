@@ -115,6 +115,8 @@ namespace AccountModule
             this.BillID = billid;
             LoadPage();
             ShowGuestInfo();
+            ShowConsume();
+            LoadKeyboard();
         }
 
         /// <summary>
@@ -398,6 +400,26 @@ namespace AccountModule
             #endregion
         }
       
+        /// <summary>
+        /// 键盘页:"键盘"在pnlItem中换上屏幕键盘,"点选"换回项目磁贴
+        /// </summary>
+        private void LoadKeyboard()
+        {
+            ConsumeModule.Keyboard keyboard = new ConsumeModule.Keyboard();
+            keyboard.KeyClickEvent += new ConsumeModule.Keyboard.keyClickEvent(keyboard_KeyClickEvent);
+            BaseTools.Controls.MyTab myTab2 = new BaseTools.Controls.MyTab();
+            myTab2.Name = "myTab2";
+            myTab2.DefTitle = myTab2.Text = "键盘";
+            myTab2.DefBorderColor = myTab1.DefBorderColor;
+            myTab2.DefFont = myTab1.DefFont;
+            myTab2.Bounds = new Rectangle(myTab1.Right + 1, myTab1.Top, myTab1.Width, myTab1.Height);
+            myTab2.TabPageIndex = 1;
+            myTab2.TabPath = 1;
+            panel6.Controls.Add(myTab2);
+            myTab1.Click += delegate { if (IsKeyBorad()) { pnlItem.Controls.Clear(); pnlItem.Controls.Add(itempage); } };
+            myTab2.Click += delegate { pnlItem.Controls.Clear(); pnlItem.Controls.Add(keyboard); };
+        }
+
         private void keyboard_KeyClickEvent(object ob)
         {
             if ((ob as BaseTools.Controls.MyKey).command == "59")
@@ -586,6 +608,7 @@ namespace AccountModule
             if (e.KeyChar == '\r')
             {
                 GetConsume(txtSearch.Text.Trim());
+                SumPrice();
                 txtSearch.Text = "";
             }
         }

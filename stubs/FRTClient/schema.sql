@@ -14,3 +14,5 @@ create table if not exists bOutlet (HotelID varchar, Code varchar, CName varchar
 create table if not exists bSettleClass (HotelID varchar, ClassID varchar, CName varchar, EName varchar, InterfaceName varchar, primary key (HotelID, ClassID));
 create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0);
 create table if not exists mItem (ItemCode varchar primary key, ItemName varchar, ItemDebitCredit varchar);
+create table if not exists fConsume (ID integer primary key autoincrement, HotelID varchar, AccID int, ParentID int, ItemID varchar, CName varchar, Qty decimal(18,2), Price decimal(18,2), Amount decimal(18,2), DiscountAmount decimal(18,2), FreeFlag bit, Spec varchar, BillDate datetime, UserID varchar, Outlet varchar, PPBID varchar);
+create view if not exists bAccCompany as select HotelID, AccID, GstName as Customer from fAccount;

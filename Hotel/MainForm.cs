@@ -66,6 +66,7 @@ namespace Hotel
                     f.ShowDialog(this);
                 }
             });
+            AddButton("消费入账", () => { string acc = PickAccount(); if (acc != null) using (Form f = new AccountModule.frmInConsume(acc)) f.ShowDialog(this); });
         }
 
         /// <summary>

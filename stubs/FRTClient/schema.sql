@@ -27,3 +27,5 @@ create table if not exists mGInv (GIID integer primary key autoincrement, Profil
 create table if not exists mSacc (SAID integer primary key autoincrement, SABalance decimal(18,2) not null default 0);
 create table if not exists mSTrans (STID integer primary key autoincrement, SAID int, CardID varchar, STType int, STVoid int not null default 0, STAmount decimal(18,2), STOutlet varchar, STOldBalance decimal(18,2), STNewBalance decimal(18,2), STPay varchar, STSalePrice decimal(18,2), STRefNo varchar, STValidDate datetime, STInputer varchar, STTime datetime, STDate datetime, STStation varchar, STRemarks varchar);
 create table if not exists mCode (CodeType varchar, CodeCode varchar, CodeName varchar, primary key (CodeType, CodeCode));
+create table if not exists fConsume (ID integer primary key autoincrement, HotelID varchar, AccID int, ParentID int, ItemID varchar, CName varchar, Qty decimal(18,2), Price decimal(18,2), Amount decimal(18,2), DiscountAmount decimal(18,2), FreeFlag bit, Spec varchar, BillDate datetime, UserID varchar, Outlet varchar, PPBID varchar);
+create view if not exists bAccCompany as select HotelID, AccID, GstName as Customer from fAccount;

@@ -76,7 +76,7 @@ namespace Utils
         public static String byteTostring(this byte[] bytes)
         {
             String str = "";
-            str = System.Text.Encoding.Default.GetString(bytes);
+            str = System.Text.Encoding.Default.GetString(bytes).TrimEnd('\0');
             return str;
         }
 

@@ -69,5 +69,23 @@ namespace ScanModule.ScanKind
                 frm.ShowDialog();
             }
         }
+        public override void ShowWin()
+        {
+            using (Win.frmScan frm = new Win.frmScan())
+            {
+                frm.scan = this;
+                frm.ShowDialog();
+            }
+        }
+        public override bool InitDevice()
+        {
+            // 读卡程序写出的信息文本须已配置
+            if (string.IsNullOrEmpty(new IniHelper(configpath).ReadValue(iniSection, "TxtPath")))
+            {
+                LastError = "未配置公安读卡文件路径！";
+                return false;
+            }
+            return true;
+        }
     }
 }

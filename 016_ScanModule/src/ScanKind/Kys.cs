@@ -15,7 +15,7 @@ namespace ScanModule.ScanKind
         {
             using (frmKysLyjg winK = new frmKysLyjg())
             {
-                
+                winK.ShowDialog();
             }
         }
         public override bool InitDevice()
@@ -23,7 +23,7 @@ namespace ScanModule.ScanKind
             //校验系统的DB数据库配置
             DataAccess access = new DataAccess("Kys");
 
-            if (access.IsValid)
+            if (!access.IsValid)
             {
                 // Callers read LastError for the reason when this returns false.
                 LastError = "公安数据库连接未配置!";
@@ -33,6 +33,19 @@ namespace ScanModule.ScanKind
             
             return true;
         }
-        
+        /// <summary>
+        /// 在设备自己的窗口中扫描
+        /// </summary>
+        public override bool ScanCard(CardType.TCard ctype)
+        {
+            ShowWin();
+            return ScanInfo != null;
+        }
+        /// <summary>
+        /// 公安数据库连接在程序配置中(连接名Kys)
+        /// </summary>
+        public override void ShowConfig()
+        {
+        }
     }
 }

@@ -68,7 +68,7 @@ namespace ScanModule.Win
                 bool er = scan.ScanCard(CardType.TCard.firstCard);;
                 if (!er)
                 {
-                    MessageBox.Show("扫描识别一代证失败：" + Environment.NewLine + "错误代码[" + er.ToString() + "]!");
+                    MessageBox.Show(scan.LastError);
                     return;
                 }
                 SetControls(CardType.TCard.firstCard);
@@ -87,9 +87,18 @@ namespace ScanModule.Win
                     {
                         txtName.Text = scan.ScanInfo.GuestName;
 
-                        // The as-cast yields null unless the scanner is a
-                        // ScanModule.ScanKind.Scan, so reading IDCard then throws; the empty catch
-                        // in btnFirst_Click swallows it and the fields set above stay filled.
+                        // Only a ScanModule.ScanKind.Scan has the raw IDCard fields; other scanners
+                        // fill ScanInfo alone.
+                        if (!(scan is ScanModule.ScanKind.Scan))
+                        {
+                            txtSex.Text = scan.ScanInfo.Sex == 1 ? "男" : "女";
+                            txtPeople.Text = scan.ScanInfo.Nation;
+                            txtBirthday.Text = scan.ScanInfo.Birthday.ToString("yyyy-MM-dd");
+                            txtAddress.Text = scan.ScanInfo.Adress;
+                            txtNumber.Text = scan.ScanInfo.CardNo;
+                            picHead.Image = Image.FromStream(Utils.StreamCls.ByteToStream(scan.ScanInfo.HeadImg));
+                            break;
+                        }
                         txtSex.Text = (scan as ScanModule.ScanKind.Scan).IDCard.sex.byteTostring();
                         txtPeople.Text = (scan as ScanModule.ScanKind.Scan).IDCard.people.byteTostring();
                         txtBirthday.Text = (scan as ScanModule.ScanKind.Scan).IDCard.birthday.byteTostring();

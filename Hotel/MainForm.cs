@@ -41,8 +41,8 @@ namespace Hotel
             AddButton("付款方式", "SysSetupModule", "SysSetupModule.bPayTypeSet", "");
             AddButton("付款类别", "SysSetupModule", "SysSetupModule.bSettleClassSet", "");
             AddButton("证件扫描", () => ScanModule.ScanBase.CreateScan("Scan").ShowWin());
-            AddButton("扫描设置", () => ScanModule.ScanBase.CreateScan("Scan").ShowConfig());
             AddButton("公安读卡", () => ScanModule.ScanBase.CreateScan("GXScan").ShowWin());
+            AddButton("扫描设置", () => ScanModule.ScanBase.CreateScan("Scan").ShowConfig());
             AddButton("公安读卡设置", () => ScanModule.ScanBase.CreateScan("GXScan").ShowConfig());
         }
 

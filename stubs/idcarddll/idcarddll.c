@@ -3,6 +3,7 @@
    the fields of IDCARD_ALL, one line each in its order (name, sex, people, birthday, address, signdate,
    validterm, number, other), card.jpg the card image and head.jpg the portrait, copied to the files asked for. */
 #include <dlfcn.h>
+#include <limits.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -38,10 +39,11 @@ static int copy(const char *name, const char *to)
     return out && fclose(out) == 0;
 }
 
+/* A name without a folder is the file in the current folder, as LoadLibrary finds it there. */
 int LoadLibrary(const char *file)
 {
-    char buf[4096];
-    return dlopen(path(file, buf), RTLD_NOW) != NULL;
+    char buf[4096], full[PATH_MAX];
+    return realpath(path(file, buf), full) && dlopen(full, RTLD_NOW) != NULL;
 }
 
 int LoadIdcardLibrary(void) { return 0; }

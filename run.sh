@@ -7,6 +7,7 @@ cd "$(dirname "$0")"
 need=()
 command -v mono >/dev/null || need+=(mono-devel)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
+command -v gcc >/dev/null || need+=(gcc libc6-dev)
 [ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/libgdiplus.so.0 ] || need+=(libgdiplus)
 ldconfig -p | grep -q libsqlite3.so.0 || need+=(libsqlite3-0)
 fc-list :lang=zh 2>/dev/null | grep -q . || need+=(fontconfig fonts-droid-fallback)

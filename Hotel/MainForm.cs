@@ -67,6 +67,10 @@ namespace Hotel
                 }
             });
             AddButton("消费入账", () => { string acc = PickAccount(); if (acc != null) using (Form f = new AccountModule.frmInConsume(acc)) f.ShowDialog(this); });
+            AddButton("证件扫描", () => ScanModule.ScanBase.CreateScan("Scan").ShowWin());
+            AddButton("公安读卡", () => ScanModule.ScanBase.CreateScan("GXScan").ShowWin());
+            AddButton("扫描设置", () => ScanModule.ScanBase.CreateScan("Scan").ShowConfig());
+            AddButton("公安读卡设置", () => ScanModule.ScanBase.CreateScan("GXScan").ShowConfig());
         }
 
         /// <summary>

@@ -5,6 +5,9 @@ using SysLib;
 using FRTClient;
 using Utils;
 using PubEnumForMember;
+using FRT = FRTClient.FRT;
+using FRTSys = FRTClient.FRTSys;
+using FRTMember = FRTClient.FRTMember;
 namespace MembersApp
 {
     public partial class FrmCardTypSetup : Form
@@ -69,6 +72,7 @@ namespace MembersApp
 
                     chkjf.Checked = ParamUtil.ToBool(data.JoinJF);
                     chkzk.Checked = ParamUtil.ToBool(data.JoinZK);
+                    chkCZ.Checked = ParamUtil.ToBool(data.AllowCash);
                     this.txtTZLmit.Text = data.TZLmit.ToString().Trim();
                     // BindCobobox offers only mode 0.
                     this.comboBox1.SelectedValue = data.Mode;

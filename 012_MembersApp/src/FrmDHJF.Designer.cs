@@ -67,7 +67,7 @@ namespace MembersApp
             // hFlatButton1
             // 
             this.hFlatButton1.BackColor = System.Drawing.Color.Transparent;
-            this.hFlatButton1.CheckStyle = HotelControls.HFlatButton.CheckStyleType.自动伸缩大小;
+            this.hFlatButton1.CheckStyle = HotelControls.HFlatButton.CheckStyleType.CheckOn;
             this.hFlatButton1.DialogResult = System.Windows.Forms.DialogResult.None;
             this.hFlatButton1.Dock = System.Windows.Forms.DockStyle.Top;
             this.hFlatButton1.Icon = null;

@@ -89,7 +89,7 @@ namespace MembersApp
                 decimal keyongjifen ;
                 keyongjifen = _FRT.GetKYJF(FRTMemberSoap.GetHeader(), SysVar.HotelID,mid);
                 // Convert.ToDecimal throws on non-numeric text. hButton1_Click checks
-                // PubData.IsNumeric before it calls CanDH.
+                // PubFunction.IsNumeric before it calls CanDH.
                 if (Convert.ToDecimal(txtJF.Text) > keyongjifen)
                 {
                     errmsg = "当前会员的可用积分只有【" +keyongjifen.ToString()+ "】,不够兑换所选数量的项目";
@@ -156,7 +156,7 @@ namespace MembersApp
                 HotelMessageBox.Show("请选择或者输入要兑换的项目的名称");
                 combItem.Focus();
             }
-            else if (!PubData.IsNumeric(txtJF.Text.Trim()))
+            else if (!PubFunction.IsNumeric(txtJF.Text.Trim()))
             {
                 HotelMessageBox.Show("需花费的积分输入不正确！");
                 txtJF.Focus();

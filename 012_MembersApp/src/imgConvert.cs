@@ -15,7 +15,9 @@ namespace MembersApp
 		{
 			Image bitmap = ReturnPhoto(bmpFileName);
 			//以第二个参数指定的格式，保存第一个参数指定的Image，保存到第三个参数指定的路径
-			bitmap.Save(jpgFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+			// Through a FileStream, so that Mono maps the backslash path (GDI+ saving a file name does not).
+			using (FileStream fs = File.Create(jpgFileName))
+				bitmap.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
 		}
 
 		/// <summary>

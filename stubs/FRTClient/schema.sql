@@ -14,3 +14,10 @@ create table if not exists bOutlet (HotelID varchar, Code varchar, CName varchar
 create table if not exists bSettleClass (HotelID varchar, ClassID varchar, CName varchar, EName varchar, InterfaceName varchar, primary key (HotelID, ClassID));
 create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0);
 create table if not exists mItem (ItemCode varchar primary key, ItemName varchar, ItemDebitCredit varchar);
+create table if not exists bRateCode (HotelID varchar, Code varchar, CName varchar, primary key (HotelID, Code));
+create table if not exists PB_Member_Typ (ID integer primary key autoincrement, HotelID varchar, COD varchar, NAM varchar, JoinJF bit, JoinZK bit, Mode int, TZLmit decimal(18,2), AllowCash bit, ORG varchar, unique (HotelID, COD));
+create table if not exists PB_Member (HotelID varchar, MID varchar, Nam varchar, Mob varchar, Typ varchar, KYJF decimal(18,2) not null default 0, primary key (HotelID, MID));
+create table if not exists PB_Member_DHGZ (HotelID varchar, COD varchar, NAM varchar, NeedJF decimal(18,2), MaxNum decimal(18,2), primary key (HotelID, COD));
+create table if not exists PB_Member_DHJF (ID integer primary key autoincrement, HotelID varchar, MID varchar, Src varchar, SrcNam varchar, UserID varchar, COD varchar, NAM varchar, Qty decimal(18,2), JF decimal(18,2), Memo varchar, Dat datetime);
+create table if not exists PB_Member_Log (ID integer primary key autoincrement, HotelID varchar, MID varchar, Dat datetime, Oper varchar, LogTxt varchar);
+create table if not exists PB_ComCode (DictCode varchar, code varchar, Title varchar, primary key (DictCode, code));

@@ -1,0 +1,14 @@
+namespace PubEnumForMember
+{
+    /// <summary>
+    /// 操作类型
+    /// </summary>
+    public enum OperaterTyp
+    {
+        UnDefine,
+        Add,
+        Edt,
+        Del,
+        View
+    }
+}

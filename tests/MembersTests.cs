@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseForm;
+using ICCard;
+using MembersApp;
+using PubEnumForMember;
+using Xunit;
+using static Tests.Screens;
+
+namespace Tests
+{
+    /// <summary>
+    /// The member screens of MembersApp: card types, points exchange, photo, reason, card change, log and passwords.
+    /// </summary>
+    public class MembersTests
+    {
+        /// <summary>
+        /// Runs action; each HotelMessageBox it shows is answered Yes and its text returned, any other dialog
+        /// is handed to dialog.
+        /// </summary>
+        static List<string> Run(Action action, Action<Form> dialog = null)
+        {
+            List<string> messages = new List<string>();
+            Ui.Run(action, DialogResult.Yes, f =>
+            {
+                if (f is HotelMessageBox)
+                {
+                    messages.Add(((HotelMessageBox)f)._Message);
+                    f.DialogResult = DialogResult.Yes;
+                }
+                else
+                    f.BeginInvoke((Action)(() => dialog(f)));
+            });
+            return messages;
+        }
+
+        static void Press(Control parent, string text)
+        {
+            ((IButtonControl)Ui.Find<Control>(parent, c => c is IButtonControl && c.Text == text)).PerformClick();
+        }
+
+        static T Get<T>(Form f, string name) where T : Control
+        {
+            return Ui.Find<T>(f, c => c.Name == name);
+        }
+
+        static void SelectType(Form s, string cod)
+        {
+            DataGridView g = Grid(s);
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Cod"].Value.ToString() == cod).Cells["Cod"];
+        }
+
+        [Fact]
+        public void FrmCardTypStp_adds_edits_keeping_stored_value_and_deletes_a_card_type()
+        {
+            TestDb.Use();
+            TestDb.Exec("insert into bRateCode (HotelID, Code, CName) values ('0001', 'RACK', '门市价')");
+            using (FrmCardTypStp s = new FrmCardTypStp())
+            {
+                s.Show();
+                Assert.Equal(new[] { "添加成功！" }, Run(() => Press(s, "添加"), f =>
+                {
+                    Set(f, "txtCod", "VIP");
+                    Set(f, "txtNam", "贵宾卡");
+                    Set(f, "txtTZLmit", "100");
+                    Get<CheckBox>(f, "chkCZ").Checked = true;
+                    Get<ComboBox>(f, "cmbORG").SelectedValue = "RACK";
+                    Press(f, "确定");
+                }));
+                DataRow r = Row(s, "COD", "VIP");
+                Assert.Equal("RACK", r["ORG"]);
+                Assert.True(Convert.ToBoolean(r["AllowCash"]));
+
+                SelectType(s, "VIP");
+                Assert.Equal(new[] { "修改成功！" }, Run(() => Press(s, "修改"), f =>
+                {
+                    Set(f, "txtNam", "金卡");
+                    Press(f, "确定");
+                }));
+                r = Row(s, "COD", "VIP");
+                Assert.Equal("金卡", r["NAM"]);
+                Assert.True(Convert.ToBoolean(r["AllowCash"]));
+
+                SelectType(s, "VIP");
+                Assert.Equal(new[] { "确定要删除当前选中的会员类型吗？", "删除成功！" }, Run(() => Press(s, "删除")));
+                Assert.Null(Row(s, "COD", "VIP"));
+            }
+        }
+
+        [Fact]
+        public void Card_types_held_by_members_are_not_deleted_and_existing_codes_not_added_again()
+        {
+            TestDb.Use();
+            FRTClient.FRTMember.FRTMemberSoapClient c = FRTClient.FRT.FRTMemberSoap.GetSoap("127.0.0.1");
+            Assert.Equal(0, c.AddCardTyp(null, "0001", "VIP", "贵宾卡", true, true, 0, 0, false, ""));
+            Assert.Equal("卡类型代码已存在！", CardTyp.GetErrstr(OperaterTyp.Add, c.AddCardTyp(null, "0001", "VIP", "x", true, true, 0, 0, false, "")));
+            TestDb.Exec("insert into PB_Member (HotelID, MID, Nam, Typ) values ('0001', 'M001', '张三', 'VIP')");
+            Assert.Equal("卡类型下面已经有会员存在，不能删除！", CardTyp.GetErrstr(OperaterTyp.Del, c.DelCardTyp(null, "0001", "VIP")));
+            Assert.Equal("卡类型代码已不存在！", CardTyp.GetErrstr(OperaterTyp.Del, c.DelCardTyp(null, "0001", "GOLD")));
+        }
+
+        [Fact]
+        public void FrmDHJF_exchanges_points_and_refuses_more_than_the_member_has()
+        {
+            TestDb.Use();
+            TestDb.Exec("insert into PB_Member (HotelID, MID, Nam, Mob, KYJF) values ('0001', 'M001', '张三', '13800000000', 500)");
+            TestDb.Exec("insert into PB_Member_DHGZ (HotelID, COD, NAM, NeedJF, MaxNum) values ('0001', 'G01', '毛巾', 200, -1)");
+            using (FrmDHJF f = new FrmDHJF("M001"))
+            {
+                f.Show();
+                Assert.Equal("200", Get<Control>(f, "txtJF").Text);
+                Get<NumericUpDown>(f, "NnmSL").Value = 1;
+                List<string> m = Run(() => Press(f, "确定兑换"));
+                Assert.Equal("兑换成功！", m.Last());
+                Assert.Equal(300m, FRTClient.FRT.FRTMemberSoap.GetSoap("").GetKYJF(null, "0001", "M001"));
+
+                Set(f, "txtJF", "400");
+                Assert.Equal(new[] { "当前会员的可用积分只有【300】,不够兑换所选数量的项目" }, Run(() => Press(f, "确定兑换")));
+            }
+            using (FrmMemberLog log = new FrmMemberLog())
+            {
+                log.Show();
+                Set(log, "txtnam", "张");
+                Press(log, "查询");
+                Assert.Contains("毛巾", Grid(log).Rows[0].Cells["Logtxt"].Value.ToString());
+                Set(log, "txtnam", "李");
+                Press(log, "查询");
+                Assert.Equal(0, Grid(log).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void FrmMemberPswd_sets_a_password_and_verifies_it()
+        {
+            using (FrmMemberPswd f = new FrmMemberPswd(OperaterTyp.Add, ""))
+            {
+                f.Show();
+                Set(f, "txtOPswd1", "1234");
+                Set(f, "txtOPswd2", "1234");
+                Press(f, "确定");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("1234", f.DestinationPassword);
+            }
+            using (FrmMemberPswd f = new FrmMemberPswd(OperaterTyp.View, "1234"))
+            {
+                f.Show();
+                Set(f, "txtOPswd1", "4321");
+                Set(f, "txtOPswd2", "4321");
+                Assert.Equal(new[] { "您输入的密码不对！请重新输入" }, Run(() => Press(f, "确定")));
+                Set(f, "txtOPswd1", "1234");
+                Set(f, "txtOPswd2", "1234");
+                Press(f, "确定");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void FrmChangeCard_reads_the_card_written_with_MH()
+        {
+            Assert.True(CardBaseClass.CreateMyCardDll("MH", new CardData("1234ABCD")).WriteCard().Sucess);
+            using (FrmChangeCard f = new FrmChangeCard())
+            {
+                f.Show();
+                Run(() => Press(f, "刷卡"), d => Press(d, "读卡"));
+                Assert.Equal("1234ABCD", Get<Control>(f, "hTextBox1").Text);
+                Press(f, "确定");
+                Assert.Equal("1234ABCD", f.CID);
+            }
+        }
+
+        [Fact]
+        public void FrmCamara_takes_a_photo()
+        {
+            FrmCamara f = new FrmCamara();
+            DialogResult result = DialogResult.None;
+            List<string> m = Run(() => result = f.ShowDialog(), d => { Press(d, "拍照"); Press(d, "确定"); });
+            Assert.Empty(m);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.NotNull(f.NewImage);
+        }
+
+        [Fact]
+        public void FrmResons_returns_the_reason_and_refuses_a_blank_one()
+        {
+            using (FrmResons f = new FrmResons("停用原因"))
+            {
+                f.Show();
+                Assert.Equal(new[] { "原因不能为空，请输入！" }, Run(() => Press(f, "确定")));
+                Set(f, "hTextBox1", " 卡片遗失 ");
+                Press(f, "确定");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("卡片遗失", f.Reson);
+            }
+        }
+    }
+}

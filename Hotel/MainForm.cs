@@ -42,9 +42,9 @@ namespace Hotel
             AddButton("付款类别", "SysSetupModule", "SysSetupModule.bSettleClassSet", "");
             AddButton("会员卡类型", "MembersApp", "MembersApp.FrmCardTypStp", "");
             AddButton("积分兑换", () => { string mid = Ask("会员卡号"); if (mid != null) ShowChild(new MembersApp.FrmDHJF(mid)); });
-            AddButton("会员拍照", "MembersApp", "MembersApp.FrmCamara", "");
+            AddButton("会员拍照", () => { using (Form f = new MembersApp.FrmCamara()) f.ShowDialog(this); });
             AddButton("输入原因", () => { string c = Ask("原因名称"); if (c != null) using (Form f = new MembersApp.FrmResons(c)) f.ShowDialog(this); });
-            AddButton("更换会员卡", "MembersApp", "MembersApp.FrmChangeCard", "");
+            AddButton("更换会员卡", () => { using (Form f = new MembersApp.FrmChangeCard()) f.ShowDialog(this); });
             AddButton("会员日志", "MembersApp", "MembersApp.FrmMemberLog", "");
             AddButton("设置会员密码", () => { using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.Add, "")) f.ShowDialog(this); });
             AddButton("修改会员密码", () => { string p = Ask("原密码"); if (p != null) using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.Edt, p)) f.ShowDialog(this); });

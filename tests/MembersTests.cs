@@ -159,17 +159,28 @@ namespace Tests
         }
 
         [Fact]
-        public void FrmChangeCard_reads_the_card_written_with_MH()
+        public void FrmChangeCard_from_the_main_window_reads_the_card_written_with_MH()
         {
             Assert.True(CardBaseClass.CreateMyCardDll("MH", new CardData("1234ABCD")).WriteCard().Sucess);
-            using (FrmChangeCard f = new FrmChangeCard())
+            TestDb.Use();
+            Hotel.MainForm main = new Hotel.MainForm();
+            main.Show();
+            FrmChangeCard change = null;
+            Run(() => ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "更换会员卡")).PerformClick(), d =>
             {
-                f.Show();
-                Run(() => Press(f, "刷卡"), d => Press(d, "读卡"));
-                Assert.Equal("1234ABCD", Get<Control>(f, "hTextBox1").Text);
-                Press(f, "确定");
-                Assert.Equal("1234ABCD", f.CID);
-            }
+                if (d is frmReadCard)
+                    Press(d, "读卡");
+                else
+                {
+                    change = (FrmChangeCard)d;
+                    Press(d, "刷卡");
+                    Press(d, "确定");
+                }
+            });
+            Assert.Equal(DialogResult.OK, change.DialogResult);
+            Assert.Equal("1234ABCD", change.CID);
+            Assert.Equal("1234ABCD", change.CNO);
+            main.Close();
         }
 
         [Fact]

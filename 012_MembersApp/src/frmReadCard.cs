@@ -73,7 +73,7 @@ namespace MembersApp
             this._MainPanel.Controls.Add(this.hLine1);
             this._MainPanel.Controls.Add(this.label1);
             this._MainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this._MainPanel.Size = new System.Drawing.Size(249, 103);
+            this._MainPanel.Size = new System.Drawing.Size(249, 123);
             // label1
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(30, 20);
@@ -107,7 +107,7 @@ namespace MembersApp
             // frmReadCard
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(259, 158);
+            this.ClientSize = new System.Drawing.Size(259, 178);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "frmReadCard";
             this.Text = "读卡";

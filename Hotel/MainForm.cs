@@ -40,6 +40,8 @@ namespace Hotel
             AddButton("营业点", "SysSetupModule", "SysSetupModule.bOutletSet", "");
             AddButton("付款方式", "SysSetupModule", "SysSetupModule.bPayTypeSet", "");
             AddButton("付款类别", "SysSetupModule", "SysSetupModule.bSettleClassSet", "");
+            AddButton("制卡", () => { string rm = Ask("房号"); if (rm != null) using (Form f = new LockModule.frmMarkCard(rm)) f.ShowDialog(this); });
+            AddButton("帐单制卡", () => { string acc = PickAccount(); if (acc != null) using (Form f = new LockModule.frmMarkCard(new LockModule.frmMarkCard.CardBill { AccID = acc, RmNo = "" }, true)) f.ShowDialog(this); });
         }
 
         /// <summary>

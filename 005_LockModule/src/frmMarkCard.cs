@@ -605,8 +605,8 @@ namespace LockModule
             //实时获取当前时间
             DateTime Cur_time = DateTime.Now;
 
-            FRTClient.FRTRecp.FRTRecpSoapClient recp = FRTClient.FRT.FRTRecpSoap.GetSoap(SysLib.SysVar.HotelID);
-            FRTClient.FRTRoom.FRTRoomSoapClient soap = FRTClient.FRT.FRTRoomSoap.GetSoap(SysLib.SysVar.HotelID);
+            FRTClient.FRTRecp.FRTRecpSoapClient recp = FRTClient.FRT.FRTRecpSoap.GetSoap(SysLib.SysVar.FRTIP);
+            FRTClient.FRTRoom.FRTRoomSoapClient soap = FRTClient.FRT.FRTRoomSoap.GetSoap(SysLib.SysVar.FRTIP);
             FRTClient.FRTSys.FRTSysSoapClient sysSoap = FRTClient.FRT.FRTSysSoap.GetSoap(SysLib.SysVar.FRTIP);
             FRTClient.FRTLog.FRTLogSoapClient logSoap = FRTClient.FRT.FRTLogSoap.GetSoap(SysLib.SysVar.FRTIP);
             // A room typed or picked by hand has no bill ID, so it is looked up by room number. An
@@ -619,7 +619,7 @@ namespace LockModule
             if (LockMin == 0) LockMin = 20;
             var soap1 = FRTClient.FRT.FRTSysSoap.GetSoap(SysLib.SysVar.FRTIP);
             string oLockNo = soap1.GetFieldValue(FRTClient.FRT.FRTSysSoap.GetHeader(),"bRoomData", "LockNo", " and HotelID = '" + EscapeSql(SysLib.SysVar.HotelID) + "' and Code = '" + EscapeSql(RoomID) + "'");
-            string oLockSer = soap1.GetFieldValue(FRTClient.FRT.FRTSysSoap.GetHeader(),"bRoomData", "LockNo", " and HotelID = '" + EscapeSql(SysLib.SysVar.HotelID) + "' and Code = '" + EscapeSql(RoomID) + "'");
+            string oLockSer = soap1.GetFieldValue(FRTClient.FRT.FRTSysSoap.GetHeader(),"bRoomData", "LockSer", " and HotelID = '" + EscapeSql(SysLib.SysVar.HotelID) + "' and Code = '" + EscapeSql(RoomID) + "'");
             // No lock number is configured for this room, so nothing is written and the call fails
             // without a message.
             if (oLockNo == "")

@@ -12,5 +12,7 @@ create table if not exists uGroup (HotelID varchar, GroupID varchar, GroupName v
 create table if not exists bExchange (HotelID varchar, Code varchar, Sign varchar, CName varchar, EName varchar, Exchange decimal(18,4), ValidFlag bit, SeqID int, Remarks varchar, primary key (HotelID, Code));
 create table if not exists bOutlet (HotelID varchar, Code varchar, CName varchar, EName varchar, Category varchar, Connectstr varchar, Datawindow varchar, Flag varchar, Remarks varchar, primary key (HotelID, Code));
 create table if not exists bSettleClass (HotelID varchar, ClassID varchar, CName varchar, EName varchar, InterfaceName varchar, primary key (HotelID, ClassID));
-create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0);
+create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0, GroupID varchar, RelatID varchar);
 create table if not exists mItem (ItemCode varchar primary key, ItemName varchar, ItemDebitCredit varchar);
+create table if not exists bRoomData (HotelID varchar, Code varchar, RoomType varchar, LockNo varchar, LockSer int, primary key (HotelID, Code));
+create table if not exists cCardLog (ID integer primary key autoincrement, HotelID varchar, AccID varchar, RMno varchar, IDTime datetime, Status int, CardID varchar, Remarks varchar, Clerk varchar, Shift varchar, ArrDate datetime, DepDate datetime);

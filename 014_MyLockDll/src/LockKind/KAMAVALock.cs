@@ -126,7 +126,7 @@ namespace MyLockDll.LockKind
             rci.CardNO = "";
             // The start has hour precision only, so minutes and seconds are zero; the string is
             // parsed with the current culture.
-            rci.DBegin = Convert.ToDateTime(ci.Year + "-" + ci.Mon + "-" + ci.Day + " " + ci.Hour);
+            rci.DBegin = Convert.ToDateTime(ci.Year + "-" + ci.Mon + "-" + ci.Day + " " + ci.Hour + ":00");
             rci.ValidTimes = ci.ExpireValue;
             // An ExpireMode outside 0-3 leaves DEnd at its default value.
             switch (ci.ExpireMode)
@@ -284,6 +284,17 @@ namespace MyLockDll.LockKind
                 LastError = sb.ToString();
                 return false;
             }
+            return true;
+        }
+        /// <summary>
+        /// Each card call opens the port itself.
+        /// </summary>
+        public override bool InitLock()
+        {
+            return true;
+        }
+        public override bool ExitLock()
+        {
             return true;
         }
         public override void ShowConfig()

@@ -189,11 +189,11 @@ namespace MyLockDll.LockKind
                 beg[3] = Convert.ToInt16(_LockData.DtBeg.Value.ToString("HH"));
                 beg[4] = Convert.ToInt16(_LockData.DtBeg.Value.ToString("mm"));
 
-                end[0] = Convert.ToInt16(_LockData.DtBeg.Value.ToString("yyyy"));
-                end[1] = Convert.ToInt16(_LockData.DtBeg.Value.ToString("MM"));
-                end[2] = Convert.ToInt16(_LockData.DtBeg.Value.ToString("dd"));
-                end[3] = Convert.ToInt16(_LockData.DtBeg.Value.ToString("HH"));
-                end[4] = Convert.ToInt16(_LockData.DtBeg.Value.ToString("mm"));
+                end[0] = Convert.ToInt16(_LockData.DtEnd.Value.ToString("yyyy"));
+                end[1] = Convert.ToInt16(_LockData.DtEnd.Value.ToString("MM"));
+                end[2] = Convert.ToInt16(_LockData.DtEnd.Value.ToString("dd"));
+                end[3] = Convert.ToInt16(_LockData.DtEnd.Value.ToString("HH"));
+                end[4] = Convert.ToInt16(_LockData.DtEnd.Value.ToString("mm"));
                 short[] Rom;
 
                 Rom = new Int16[8];

@@ -1,0 +1,16 @@
+/* Stand-in for the BiDa MF1 V5.7 card writer (WriteDll.dll): keeps the card written (see card.h); 0 = ok,
+   6 = write error. */
+#include "card.h"
+
+int WriteCard(int port, int cardtype, int SectorNo, const char *HotelPsw, unsigned int ClientID, const char *lockno,
+              int GuestSer, const char *DoorID, const char *BDate, const char *EDate)
+{
+    char path[4096];
+    card_path(path, sizeof path);
+    FILE *f = fopen(path, "w");
+    if (!f)
+        return 6;
+    fprintf(f, "%s %d %s %s\n", lockno, GuestSer, BDate, EDate);
+    fclose(f);
+    return 0;
+}

@@ -51,6 +51,20 @@ namespace Tests
                 Assert.StartsWith(room, reader.ReadInfo.RoomNO);
         }
 
+        [Theory]
+        [InlineData("KAMAVALock", "COM3")]
+        [InlineData("MakeCard", "3")]
+        public void Driver_settings_dialog_saves_the_port(string type, string port)
+        {
+            List<string> shown = Ui.Run(() => LockBaseClass.CreateMyLockDll(type, new LockData()).ShowConfig(), DialogResult.OK, f => f.BeginInvoke((Action)delegate
+            {
+                Set(f, "txtPort", port);
+                Ui.Click(f, "确定");
+            }));
+            Assert.Equal(new[] { "配置成功！" }, shown);
+            Assert.Equal(port, new IniHelper(LockBaseClass.configpath).ReadValue(type, "Port"));
+        }
+
         /// <summary>
         /// Opens 制卡 from the main window for room 8101 and makes its card.
         /// </summary>

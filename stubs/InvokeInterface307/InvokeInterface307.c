@@ -1,10 +1,7 @@
 /* Stand-in for the KAMAVA T307 door-lock encoder's SDK (LockDlls\InvokeInterface307.dll): the card on the
    encoder is the file InvokeInterface307.card beside this library; a guest card written is kept there and
    read back, destroying it empties the card. */
-#define _GNU_SOURCE
-#include <dlfcn.h>
-#include <stdio.h>
-#include <string.h>
+#include "../LockCard/card.h"
 #include <stdint.h>
 
 typedef struct {
@@ -13,15 +10,6 @@ typedef struct {
 } CardInfo;
 
 static int last_errno;
-
-static void card_path(char *path, size_t n)
-{
-    Dl_info info;
-    dladdr((void *)card_path, &info);
-    snprintf(path, n, "%s", info.dli_fname);
-    char *slash = strrchr(path, '/');
-    snprintf(slash ? slash + 1 : path, n - (slash ? slash + 1 - path : 0), "InvokeInterface307.card");
-}
 
 static int fail(int err)
 {
@@ -32,7 +20,7 @@ static int fail(int err)
 int CreateGuestCard(const char *PortName, const unsigned char *agentId, CardInfo *pInfo)
 {
     char path[4096];
-    card_path(path, sizeof path);
+    card_path(path, sizeof path, "InvokeInterface307.card");
     FILE *f = fopen(path, "w");
     if (!f)
         return fail(2);
@@ -45,7 +33,7 @@ int CreateGuestCard(const char *PortName, const unsigned char *agentId, CardInfo
 int ReadGuestCardInfo(const char *PortName, CardInfo *pInfo)
 {
     char path[4096];
-    card_path(path, sizeof path);
+    card_path(path, sizeof path, "InvokeInterface307.card");
     FILE *f = fopen(path, "r");
     if (!f)
         return fail(1);
@@ -59,7 +47,7 @@ int ReadGuestCardInfo(const char *PortName, CardInfo *pInfo)
 int DestroyGuestCard(const char *PortName, const unsigned char *agentId)
 {
     char path[4096];
-    card_path(path, sizeof path);
+    card_path(path, sizeof path, "InvokeInterface307.card");
     remove(path);
     return 0;
 }

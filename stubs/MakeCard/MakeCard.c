@@ -1,22 +1,10 @@
 /* Stand-in for the smart lock 4.0 encoder's SDK (LockDlls\MakeCard.dll): the card on the encoder is the file
    MakeCard.card beside this library. A guest card written is kept there; the door-open record read back is
    that card's building, room, card ID and end time. 1 = ok, -1 = no card, -6 = port not open. */
-#define _GNU_SOURCE
-#include <dlfcn.h>
-#include <stdio.h>
-#include <string.h>
+#include "../LockCard/card.h"
 #include <time.h>
 
 static int port_open;
-
-static void card_path(char *path, size_t n)
-{
-    Dl_info info;
-    dladdr((void *)card_path, &info);
-    snprintf(path, n, "%s", info.dli_fname);
-    char *slash = strrchr(path, '/');
-    snprintf(slash ? slash + 1 : path, n - (slash ? slash + 1 - path : 0), "MakeCard.card");
-}
 
 short SelectDoorLockType(short DT) { return 1; }
 short MakeCardOpenPort(short Port) { port_open = 1; return 1; }
@@ -40,7 +28,7 @@ short MakeGuestCard(short *Rom, short Building, unsigned char *Room, short *Star
     char path[4096];
     if (!port_open)
         return -6;
-    card_path(path, sizeof path);
+    card_path(path, sizeof path, "MakeCard.card");
     FILE *f = fopen(path, "w");
     if (!f)
         return -5;
@@ -59,7 +47,7 @@ short ReadOneOpenDoorRecord(short *Building, short *Room, short *Kind, short *Op
     short start[5];
     if (!port_open)
         return -6;
-    card_path(path, sizeof path);
+    card_path(path, sizeof path, "MakeCard.card");
     FILE *f = fopen(path, "r");
     if (!f)
         return -1;

@@ -1,12 +1,13 @@
-/* Stand-in for the BiDa MF1 V5.7 card writer (WriteDll.dll): keeps the card written (see card.h); 0 = ok,
+/* Stand-in for the BiDa MF1 V5.7 card writer (WriteDll.dll): keeps the card written as one line, the lock
+   number, guest serial, begin and end (yyMMddHHmm), in BiDa.card (see ../LockCard/card.h); 0 = ok,
    6 = write error. */
-#include "card.h"
+#include "../LockCard/card.h"
 
 int WriteCard(int port, int cardtype, int SectorNo, const char *HotelPsw, unsigned int ClientID, const char *lockno,
               int GuestSer, const char *DoorID, const char *BDate, const char *EDate)
 {
     char path[4096];
-    card_path(path, sizeof path);
+    card_path(path, sizeof path, "BiDa.card");
     FILE *f = fopen(path, "w");
     if (!f)
         return 6;

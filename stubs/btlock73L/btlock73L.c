@@ -1,6 +1,6 @@
 /* Stand-in for the BiDa MF1 V5.7 reader SDK (btlock73L.dll): reads back the card that WriteDll.c keeps
-   (see card.h); 0 = ok, 2 = no card. */
-#include "card.h"
+   in BiDa.card; 0 = ok, 2 = no card. */
+#include "../LockCard/card.h"
 #include <time.h>
 
 int Read_Guest_Card(unsigned char Port, unsigned char ReaderType, unsigned char SectorNo, char *HotelPwd,
@@ -8,7 +8,7 @@ int Read_Guest_Card(unsigned char Port, unsigned char ReaderType, unsigned char 
                     char *PubDoor, char *BeginTime, char *EndTime)
 {
     char path[4096], lockno[64], beg[16], end[16];
-    card_path(path, sizeof path);
+    card_path(path, sizeof path, "BiDa.card");
     FILE *f = fopen(path, "r");
     if (!f)
         return 2;

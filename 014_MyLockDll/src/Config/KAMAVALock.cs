@@ -1,7 +1,6 @@
 namespace MyLockDll.Config
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
     using Utils;
@@ -11,7 +10,6 @@ namespace MyLockDll.Config
     /// </summary>
     public class KAMAVALock : BaseDlg
     {
-        private IContainer components = null;
         private string iniSection;
         private Label label1;
         private Label label2;
@@ -32,15 +30,6 @@ namespace MyLockDll.Config
             helper.WriteValue(this.iniSection, "RegCode", this.txtRegCode.Text);
             MessageBox.Show("配置成功！", "提示", MessageBoxButtons.OK);
             base.DialogResult = DialogResult.OK;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,7 +1,6 @@
 namespace MyLockDll.Config
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
     using Utils;
@@ -11,7 +10,6 @@ namespace MyLockDll.Config
     /// </summary>
     public class MakeCard : BaseDlg
     {
-        private IContainer components = null;
         private string iniSection;
         private Label label1;
         private Label label2;
@@ -35,15 +33,6 @@ namespace MyLockDll.Config
             helper.WriteValue(this.iniSection, "PassWord", this.txtPassWord.Text);
             MessageBox.Show("配置成功！", "提示", MessageBoxButtons.OK);
             base.DialogResult = DialogResult.OK;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

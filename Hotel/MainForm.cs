@@ -80,6 +80,8 @@ namespace Hotel
             AddButton("设置会员密码", () => { using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.Add, "")) f.ShowDialog(this); });
             AddButton("修改会员密码", () => { string p = Ask("原密码"); if (p != null) using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.Edt, p)) f.ShowDialog(this); });
             AddButton("验证会员密码", () => { string p = Ask("会员密码"); if (p != null) using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.View, p)) f.ShowDialog(this); });
+            AddButton("制卡", () => { string rm = Ask("房号"); if (rm != null) using (Form f = new LockModule.frmMarkCard(rm)) f.ShowDialog(this); });
+            AddButton("帐单制卡", () => { string acc = PickAccount(); if (acc != null) using (Form f = new LockModule.frmMarkCard(new LockModule.frmMarkCard.CardBill { AccID = acc, RmNo = "" }, true)) f.ShowDialog(this); });
         }
 
         /// <summary>

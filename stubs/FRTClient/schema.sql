@@ -12,7 +12,7 @@ create table if not exists uGroup (HotelID varchar, GroupID varchar, GroupName v
 create table if not exists bExchange (HotelID varchar, Code varchar, Sign varchar, CName varchar, EName varchar, Exchange decimal(18,4), ValidFlag bit, SeqID int, Remarks varchar, primary key (HotelID, Code));
 create table if not exists bOutlet (HotelID varchar, Code varchar, CName varchar, EName varchar, Category varchar, Connectstr varchar, Datawindow varchar, Flag varchar, Remarks varchar, primary key (HotelID, Code));
 create table if not exists bSettleClass (HotelID varchar, ClassID varchar, CName varchar, EName varchar, InterfaceName varchar, primary key (HotelID, ClassID));
-create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0);
+create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0, GroupID varchar, RelatID varchar);
 create table if not exists mItem (ItemCode varchar primary key, ItemName varchar, ItemDebitCredit varchar);
 create table if not exists fFolio (FolioID integer primary key autoincrement, HotelID varchar, AccID int, FolioCode varchar, FolioName varchar, PayMthd varchar, FolioStatus varchar, CreditLmt decimal(18,2), Remarks varchar);
 create table if not exists fMessage (MsgID integer primary key autoincrement, HotelID varchar, AccID int, RmNo varchar, GstName varchar, Category varchar, SendDate datetime, SendMode varchar, Content varchar, Clerk varchar, Status int, Flag int, Lastopt varchar);
@@ -36,3 +36,5 @@ create table if not exists PB_Member_DHGZ (HotelID varchar, COD varchar, NAM var
 create table if not exists PB_Member_DHJF (ID integer primary key autoincrement, HotelID varchar, MID varchar, Src varchar, SrcNam varchar, UserID varchar, COD varchar, NAM varchar, Qty decimal(18,2), JF decimal(18,2), Memo varchar, Dat datetime);
 create table if not exists PB_Member_Log (ID integer primary key autoincrement, HotelID varchar, MID varchar, Dat datetime, Oper varchar, LogTxt varchar);
 create table if not exists PB_ComCode (DictCode varchar, code varchar, Title varchar, primary key (DictCode, code));
+create table if not exists bRoomData (HotelID varchar, Code varchar, RoomType varchar, LockNo varchar, LockSer int, primary key (HotelID, Code));
+create table if not exists cCardLog (ID integer primary key autoincrement, HotelID varchar, AccID varchar, RMno varchar, IDTime datetime, Status int, CardID varchar, Remarks varchar, Clerk varchar, Shift varchar, ArrDate datetime, DepDate datetime);

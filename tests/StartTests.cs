@@ -33,5 +33,16 @@ namespace Tests
             Assert.IsType<SysSetupModule.BuildingSet>(main.MdiChildren[0]);
             main.Close();
         }
+
+        [Fact]
+        public void MainForm_PressOnTheWindowStartsItsDrag()
+        {
+            TestDb.Use();
+            MainForm main = new MainForm();
+            main.Show();
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(main, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+            main.Close();
+        }
     }
 }

@@ -40,6 +40,18 @@ namespace Hotel
             AddButton("营业点", "SysSetupModule", "SysSetupModule.bOutletSet", "");
             AddButton("付款方式", "SysSetupModule", "SysSetupModule.bPayTypeSet", "");
             AddButton("付款类别", "SysSetupModule", "SysSetupModule.bSettleClassSet", "");
+            AddButton("报表管理", () => { string code = Ask("报表代码"); if (code != null) ShowChild(new ReportModule.frmRptCross(code)); });
+            AddButton("帐单预览", () =>
+            {
+                string code = Ask("报表代码");
+                if (code == null) return;
+                using (BaseTools.UI.frmCondition frm = new BaseTools.UI.frmCondition(code))
+                    if (BaseTools.UI.frmCondition.lcondition != null && frm.ShowDialog(this) != DialogResult.OK) return;
+                List<ReportModule.FieldList> fl = new List<ReportModule.FieldList>();
+                foreach (BaseTools.UI.Condition c in BaseTools.UI.frmCondition.lcondition ?? new List<BaseTools.UI.Condition>())
+                    fl.Add(new ReportModule.FieldList { FieldName = c.sCode, FieldValue = c.sValue });
+                ShowChild(new ReportModule.frmCashRptView(code, "帐单预览", fl));
+            });
         }
 
         /// <summary>

@@ -7,6 +7,9 @@ using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
 using FRTClient;
+using FRT = FRTClient.FRT;
+using FRTSys = FRTClient.FRTSys;
+using FRTReport = FRTClient.FRTReport;
 using Utils;
 using SysLib;
 

@@ -90,7 +90,7 @@ namespace ReportModule
             this.btnDes.ImageHeight = 16;
             this.btnDes.ImageLeft = 4;
             this.btnDes.ImageWidth = 16;
-            this.btnDes.KeyValue = System.Windows.Forms.Keys.Q;
+            this.btnDes.KeyValue = System.Windows.Forms.Keys.D;
             this.btnDes.Location = new System.Drawing.Point(12, 6);
             this.btnDes.Menu_Show = null;
             this.btnDes.Name = "btnDes";

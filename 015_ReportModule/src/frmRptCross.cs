@@ -80,8 +80,7 @@ namespace ReportModule
                 // The conditions live in the static frmCondition.lcondition. When it is null after
                 // the dialog is created, there are no conditions to set.
                 if (frmCondition.lcondition == null) return;
-                // Entry 0 is skipped, and values are applied from index 1.
-                for (int i = 1; i < fl.Count; i++)
+                for (int i = 0; i < fl.Count; i++)
                 {                    
                     frmCondition.SetValue(fl[i].FieldName, fl[i].FieldValue, "=");                   
                 }
@@ -125,7 +124,7 @@ namespace ReportModule
             FRTReportSoapClient soap = FRTReportSoap.GetSoap(SysVar.FRTIP);
             // Single quotes in the report code are doubled because it is embedded in a quoted
             // filter string. Rows[0] must exist; an unknown code throws here.
-            DataTable Rtable = soap.SelectReport(FRTReportSoap.GetHeader(), SysVar.HotelID, " and code='" + (this.RptCode ?? "").Replace("'", "''") + "'");
+            DataTable Rtable = soap.SelectReports(FRTReportSoap.GetHeader(), SysVar.HotelID, " and code='" + (this.RptCode ?? "").Replace("'", "''") + "'");
             int iReportType = ParamUtil.ToInt(Rtable.Rows[0]["rpttype"]);
 
             string Dwindow = ParamUtil.ToStr(Rtable.Rows[0]["DataWindow"]);

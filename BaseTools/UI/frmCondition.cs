@@ -65,13 +65,17 @@ namespace BaseTools.UI
         }
 
         /// <summary>
-        /// 表的每个字段一个条件
+        /// 报表代码取报表的条件(bReportCond),表名取表的每个字段一个条件
         /// </summary>
         private static List<Condition> LoadCondition(string code)
         {
             DataTable dt;
             try
             {
+                dt = FRTSysSoap.GetSoap(SysLib.SysVar.FRTIP).SelectCodeInfo(FRTSysSoap.GetHeader(), "bReportCond", "sCode,ParamType",
+                    " and HotelID='" + SysLib.SysVar.HotelID.Replace("'", "''") + "' and Code='" + (code ?? "").Replace("'", "''") + "' order by SeqID");
+                if (dt.Rows.Count > 0)
+                    return dt.Rows.Cast<DataRow>().Select(r => new Condition { sCode = r["sCode"].ToString(), ParamType = (ParamType)Convert.ToInt32(r["ParamType"]), op = "=", sValue = "" }).ToList();
                 dt = FRTSysSoap.GetSoap(SysLib.SysVar.FRTIP).SelectCodeInfo(FRTSysSoap.GetHeader(), code, "*", " and 1=0");
             }
             catch (Exception)

@@ -10,6 +10,14 @@ namespace FastReport.Export
     public abstract class ExportBase
     {
         internal abstract void Export(List<string[]> lines, string fileName);
+
+        /// <summary>
+        /// The lines as markup rows, each cell HTML-encoded.
+        /// </summary>
+        internal static string Rows(List<string[]> lines, string row, string endRow, string cell, string endCell)
+        {
+            return string.Concat(lines.Select(l => row + string.Concat(l.Select(c => cell + WebUtility.HtmlEncode(c) + endCell)) + endRow + "\n"));
+        }
     }
 }
 
@@ -42,7 +50,7 @@ namespace FastReport.Export.Html
         internal override void Export(List<string[]> lines, string fileName)
         {
             File.WriteAllText(fileName, "<html><head><meta charset=\"utf-8\"></head><body><table>\n"
-                + string.Concat(lines.Select(l => "<tr>" + string.Concat(l.Select(c => "<td>" + WebUtility.HtmlEncode(c) + "</td>")) + "</tr>\n"))
+                + Rows(lines, "<tr>", "</tr>", "<td>", "</td>")
                 + "</table></body></html>\n", Encoding.UTF8);
         }
     }
@@ -58,7 +66,7 @@ namespace FastReport.Export.Xml
         internal override void Export(List<string[]> lines, string fileName)
         {
             File.WriteAllText(fileName, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\"><Worksheet ss:Name=\"Sheet1\"><Table>\n"
-                + string.Concat(lines.Select(l => "<Row>" + string.Concat(l.Select(c => "<Cell><Data ss:Type=\"String\">" + WebUtility.HtmlEncode(c) + "</Data></Cell>")) + "</Row>\n"))
+                + Rows(lines, "<Row>", "</Row>", "<Cell><Data ss:Type=\"String\">", "</Data></Cell>")
                 + "</Table></Worksheet></Workbook>\n", Encoding.UTF8);
         }
     }

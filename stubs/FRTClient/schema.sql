@@ -14,6 +14,6 @@ create table if not exists bOutlet (HotelID varchar, Code varchar, CName varchar
 create table if not exists bSettleClass (HotelID varchar, ClassID varchar, CName varchar, EName varchar, InterfaceName varchar, primary key (HotelID, ClassID));
 create table if not exists fAccount (AccID integer primary key autoincrement, HotelID varchar, RMNo varchar, GstName varchar, RmRate decimal(18,2), PayMthd varchar, ArrDate datetime, DepDate datetime, Remarks varchar, Settled bit not null default 0);
 create table if not exists mItem (ItemCode varchar primary key, ItemName varchar, ItemDebitCredit varchar);
-create table if not exists bReport (HotelID varchar, Code varchar, CName varchar, rpttype int, DataWindow varchar, paramcnt int, funname varchar, Type int, primary key (HotelID, Code));
+create table if not exists bReport (HotelID varchar, Code varchar, rpttype int, DataWindow varchar, paramcnt int, funname varchar, Type int, primary key (HotelID, Code));
 create table if not exists bReportCond (HotelID varchar, Code varchar, SeqID int, sCode varchar, ParamType int not null default 0);
 create table if not exists bReportFun (FunName varchar primary key, SqlText varchar);

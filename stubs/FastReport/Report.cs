@@ -49,7 +49,7 @@ namespace FastReport
         private Dictionary<string, DataSourceBase> sources = new Dictionary<string, DataSourceBase>(StringComparer.OrdinalIgnoreCase);
         private Dictionary<string, object> parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
-        public string FileName { get; private set; }
+        internal string FileName { get; private set; }
         public PreviewControl Preview { get; set; }
         public Dictionary Dictionary { get; private set; } = new Dictionary();
         public PrintSettings PrintSettings { get; private set; } = new PrintSettings();
@@ -57,7 +57,7 @@ namespace FastReport
         /// <summary>
         /// The prepared report: one list of cells per printed line.
         /// </summary>
-        public List<string[]> PreparedLines { get; private set; }
+        internal List<string[]> PreparedLines { get; private set; }
 
         public void Load(string fileName)
         {

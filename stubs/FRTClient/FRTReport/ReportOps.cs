@@ -13,7 +13,7 @@ namespace FRTClient.FRTReport
         /// </summary>
         public DataTable SelectReports(SoapHeader h, string HotelID, string where)
         {
-            return Db.Select("select Code, CName, rpttype, DataWindow, paramcnt, funname, Type from bReport where HotelID=@p0 " + where, HotelID);
+            return Db.Select("select Code, rpttype, DataWindow, paramcnt, funname, Type from bReport where HotelID=@p0 " + where, HotelID);
         }
 
         public int GetReportType(SoapHeader h, string HotelID, string code)

@@ -38,3 +38,6 @@ create table if not exists PB_Member_Log (ID integer primary key autoincrement, 
 create table if not exists PB_ComCode (DictCode varchar, code varchar, Title varchar, primary key (DictCode, code));
 create table if not exists bRoomData (HotelID varchar, Code varchar, RoomType varchar, LockNo varchar, LockSer int, primary key (HotelID, Code));
 create table if not exists cCardLog (ID integer primary key autoincrement, HotelID varchar, AccID varchar, RMno varchar, IDTime datetime, Status int, CardID varchar, Remarks varchar, Clerk varchar, Shift varchar, ArrDate datetime, DepDate datetime);
+create table if not exists bReport (HotelID varchar, Code varchar, rpttype int, DataWindow varchar, paramcnt int, funname varchar, Type int, primary key (HotelID, Code));
+create table if not exists bReportCond (HotelID varchar, Code varchar, SeqID int, sCode varchar, ParamType int not null default 0);
+create table if not exists bReportFun (FunName varchar primary key, SqlText varchar);

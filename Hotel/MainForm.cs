@@ -83,6 +83,7 @@ namespace Hotel
             AddButton("制卡", () => { string rm = Ask("房号"); if (rm != null) using (Form f = new LockModule.frmMarkCard(rm)) f.ShowDialog(this); });
             AddButton("帐单制卡", () => { string acc = PickAccount(); if (acc != null) using (Form f = new LockModule.frmMarkCard(new LockModule.frmMarkCard.CardBill { AccID = acc, RmNo = "" }, true)) f.ShowDialog(this); });
             AddButton("报表管理", () => { string code = Ask("报表代码"); if (code != null) ShowChild(new ReportModule.frmRptCross(code)); });
+            AddButton("会员报表", () => { string code = Ask("报表代码"); if (code != null) ShowChild(new MembersApp.frmRptCross(code)); });
             AddButton("帐单预览", () =>
             {
                 string code = Ask("报表代码");

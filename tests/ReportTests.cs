@@ -66,6 +66,18 @@ namespace Tests
         }
 
         [Fact]
+        public void MembersApp_FrmRptCross_opens_with_the_conditions_of_its_parameter_string()
+        {
+            DefineArrivals("T04");
+            using (MembersApp.frmRptCross frm = new MembersApp.frmRptCross("Code:T04&BDate:2024-05-02&EDate:2024-06-30", true))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal("到店 2024-05-02 至 2024-06-30", Shown(frm));
+            }
+        }
+
+        [Fact]
         public void FrmCashRptView_shows_the_rows_of_the_hotel_and_the_reason_of_a_failed_data_function()
         {
             DefineArrivals("T02");

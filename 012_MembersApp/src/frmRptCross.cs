@@ -7,6 +7,7 @@ using ReportModule;
 using FastReport;
 using BaseTools.UI;
 using Utils;
+using Report = ReportModule.Report;
 
 
 namespace MembersApp

@@ -1,4 +1,4 @@
-// Stand-in for the FRT system service's operations of the member screens (see README).
+// Stand-in for the FRT system service's operations of the member screens and their report viewer (see README).
 using System.Data;
 
 namespace FRTClient.FRTSys
@@ -11,6 +11,14 @@ namespace FRTClient.FRTSys
         public DataTable SelectRateCode(SoapHeader h, string HotelID)
         {
             return Db.Select("select Code, CName as Name from bRateCode where HotelID=@p0 order by Code", HotelID);
+        }
+
+        /// <summary>
+        /// The name of the hotel's user, "" when there is none.
+        /// </summary>
+        public string GetUserName(SoapHeader h, string HotelID, string UserID)
+        {
+            return System.Convert.ToString(Db.Scalar("select UsrName from uUser where HotelID=@p0 and UserID=@p1", HotelID, UserID));
         }
     }
 }

@@ -85,18 +85,23 @@ namespace Tests
         }
 
         [Fact]
-        public void frmPAcc_locates_the_account_of_a_swiped_member_or_says_it_is_not_listed()
+        public void frmPAcc_locates_the_account_of_a_swiped_card_or_says_it_is_not_listed()
         {
             Basics();
             Account(1, "张三", "C001", "A");
             Account(2, "李四", "C002", "A");
+            TestDb.Exec("insert into cCard (CardCode, ProfileID) values ('C009', 9)");
             using (frmPAcc s = new frmPAcc())
             {
                 s.Show();
-                MethodInfo located = typeof(frmPAcc).GetMethod("SetRowSelected", BindingFlags.NonPublic | BindingFlags.Instance);
-                located.Invoke(s, new object[] { 2 });
+                Func<string, System.Collections.Generic.List<string>> swipe = card =>
+                {
+                    Assert.True(ICCard.CardBaseClass.CreateMyCardDll("MH", new ICCard.CardData(card)).WriteCard().Sucess);
+                    return Ui.Run(() => Tool(s, "btnSetPosition"), DialogResult.OK, d => d.BeginInvoke((Action)(() => Ui.Click(d, "读卡"))));
+                };
+                Assert.Empty(swipe("C002"));
                 Assert.Equal("李四", ((DataRowView)Grid(s).SelectedRows.Cast<DataGridViewRow>().Single().DataBoundItem)["ProfileName"]);
-                Assert.Equal(new[] { "当前列表找不到该卡对应的积分帐户！" }, Ui.Run(() => located.Invoke(s, new object[] { 9 })));
+                Assert.Equal(new[] { "当前列表找不到该卡对应的积分帐户！" }, swipe("C009"));
             }
         }
 

@@ -17,18 +17,20 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 
 export MONO_IOMAP=all
+# Mono's SerialPort on the phone-switch stand-in's line (a pty): see stubs/TelSwitch/serialline.c
+serialline="$PWD/stubs/TelSwitch/bin/Debug/libserialline.so"
 gui() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi; }
 
 case "${1:-}" in
 test)
     dotnet build Hotel.slnx
     runner=$(find "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')"xunit.runner.console/2.9.3 -name xunit.console.exe -path '*net452*' | head -n 1)
-    FRT_DB=$(mktemp -u /tmp/FRT.XXXXXX.db) gui mono "$runner" tests/bin/Debug/Tests.dll -parallel none
+    FRT_DB=$(mktemp -u /tmp/FRT.XXXXXX.db) LD_PRELOAD="$serialline" gui mono "$runner" tests/bin/Debug/Tests.dll -parallel none
     ;;
 start)
     [ -e Hotel/bin/Debug/Hotel.exe ] || dotnet build Hotel.slnx
     cd Hotel/bin/Debug
-    gui mono Hotel.exe
+    LD_PRELOAD="$serialline" gui mono Hotel.exe
     ;;
 *)
     echo "usage: $0 test|start" >&2

@@ -44,14 +44,12 @@ namespace Hotel
                 return;
             }
             TelSwitch.SerialEvents.Watch(tel._SerialPort);
-            this.Text = "电话计费 - " + tel._SerialPort.PortName;
         }
 
         private void Stop()
         {
             if (tel != null)
                 tel.StopConsume();
-            this.Text = "电话计费";
         }
     }
 }

@@ -95,6 +95,7 @@ namespace Hotel
                     fl.Add(new ReportModule.FieldList { FieldName = c.sCode, FieldValue = c.sValue });
                 ShowChild(new ReportModule.frmCashRptView(code, "帐单预览", fl));
             });
+            AddButton("电话计费", () => ShowChild(new TelCollector()));
         }
 
         /// <summary>

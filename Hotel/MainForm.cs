@@ -20,8 +20,8 @@ namespace Hotel
         public MainForm()
         {
             this.Text = "酒店前台管理系统";
-            this.Size = new Size(1024, 768);
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.StartPosition = FormStartPosition.Manual;
+            this.Bounds = Screen.PrimaryScreen.WorkingArea;
             this.Padding = new Padding(3, 30, 3, 5);
             this.IsMdiContainer = true;
             this.CloseEvent += delegate { this.Close(); };

@@ -49,6 +49,8 @@ namespace BaseTools.UI
                     return Codes(FRTClient.Web.WSOutletSoap.GetSoap(SysVar.MPSIP).GetsOutLetWere(FRTClient.Web.WSOutletSoap.GetHeader(), ""), "OutletID", "OutletName");
                 case "mItem":
                     return Codes(FRTClient.Web.WSItemSoap.GetSoap(SysVar.MPSIP).GetmItemWere(FRTClient.Web.WSItemSoap.GetHeader(), ""), "ItemCode", "ItemName");
+                case "ClassName":
+                    return Codes(FRTClient.Web.WSClassSoap.GetSoap(SysVar.MPSIP).GetmClass(FRTClient.Web.WSClassSoap.GetHeader(), ""), "ClassCode", "ClassName");
                 case "duty":
                     return Codes(SysVar.sysinfo.CodeInfo[SysVar.CodeType.Duty], "CodeCode", "CodeName");
                 default:

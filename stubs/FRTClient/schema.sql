@@ -28,3 +28,10 @@ create table if not exists mSacc (SAID integer primary key autoincrement, SABala
 create table if not exists mSTrans (STID integer primary key autoincrement, SAID int, CardID varchar, STType int, STVoid int not null default 0, STAmount decimal(18,2), STOutlet varchar, STOldBalance decimal(18,2), STNewBalance decimal(18,2), STPay varchar, STSalePrice decimal(18,2), STRefNo varchar, STValidDate datetime, STInputer varchar, STTime datetime, STDate datetime, STStation varchar, STRemarks varchar);
 create table if not exists mCode (CodeType varchar, CodeCode varchar, CodeName varchar, primary key (CodeType, CodeCode));
 create table if not exists mClass (ClassType varchar, ClassCode varchar, ClassName varchar, primary key (ClassType, ClassCode));
+create table if not exists bRateCode (HotelID varchar, Code varchar, CName varchar, primary key (HotelID, Code));
+create table if not exists PB_Member_Typ (ID integer primary key autoincrement, HotelID varchar, COD varchar, NAM varchar, JoinJF bit, JoinZK bit, Mode int, TZLmit decimal(18,2), AllowCash bit, ORG varchar, unique (HotelID, COD));
+create table if not exists PB_Member (HotelID varchar, MID varchar, Nam varchar, Mob varchar, Typ varchar, KYJF decimal(18,2) not null default 0, primary key (HotelID, MID));
+create table if not exists PB_Member_DHGZ (HotelID varchar, COD varchar, NAM varchar, NeedJF decimal(18,2), MaxNum decimal(18,2), primary key (HotelID, COD));
+create table if not exists PB_Member_DHJF (ID integer primary key autoincrement, HotelID varchar, MID varchar, Src varchar, SrcNam varchar, UserID varchar, COD varchar, NAM varchar, Qty decimal(18,2), JF decimal(18,2), Memo varchar, Dat datetime);
+create table if not exists PB_Member_Log (ID integer primary key autoincrement, HotelID varchar, MID varchar, Dat datetime, Oper varchar, LogTxt varchar);
+create table if not exists PB_ComCode (DictCode varchar, code varchar, Title varchar, primary key (DictCode, code));

@@ -87,6 +87,7 @@ namespace Hotel
                     fl.Add(new ReportModule.FieldList { FieldName = c.sCode, FieldValue = c.sValue });
                 ShowChild(new ReportModule.frmCashRptView(code, "帐单预览", fl));
             });
+            AddButton("储值帐户", "LANNEVEL", "LANNEVEL.SAcc.frmSacc", "");
         }
 
         /// <summary>

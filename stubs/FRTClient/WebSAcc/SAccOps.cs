@@ -14,14 +14,15 @@ namespace FRTClient.WebSAcc
         /// </summary>
         public DataTable GetSAccDet(SoapHeader h, string strWhere, string strclass, string classtype, bool bClass)
         {
-            return Db.Select("select * from (select mSacc.*, ProfileID, ProfileName, ProfileGroupNo, ProfileClass, ClassType, ClassName classname,"
-                + " (select CardID from cCard where cCard.ProfileID = mProfile.ProfileID order by CardID limit 1) CardID,"
+            return Db.Select("select * from (select mSacc.*, ProfileID, ProfileName, ProfileGroupNo, ProfileClass,"
+                + " ifnull((select ClassType from mClass where ClassCode = ProfileClass limit 1), '') ClassType,"
+                + " (select ClassName from mClass where ClassCode = ProfileClass limit 1) classname,"
+                + " ifnull((select CardID from cCard where cCard.ProfileID = mProfile.ProfileID order by CardID limit 1), '') CardID,"
                 + " (select CardCode from cCard where cCard.ProfileID = mProfile.ProfileID order by CardID limit 1) CardCode,"
                 + " (select UsrName from uUser where UserID = SASaler limit 1) SalerName,"
                 + " (select CodeName from bCode where CodeType = 'Duty' and CodeCode = SADutyTitle limit 1) DutyName,"
                 + " case SAState when 'A' then '有效' when 'P' then '冻结' when 'C' then '无效' end SAStateName from mSacc"
-                + " left join mProfile on mProfile.ProfileID = (select min(ProfileID) from mProfile p where p.ProfileSAID = mSacc.SAID)"
-                + " left join mClass on mClass.ClassCode = mProfile.ProfileClass) mSacc where 1=1 " + strWhere
+                + " left join mProfile on mProfile.ProfileID = (select min(ProfileID) from mProfile p where p.ProfileSAID = mSacc.SAID)) mSacc where 1=1 " + strWhere
                 + (bClass ? " and ProfileClass = @p0 and ClassType = @p1" : "") + " order by SAID", strclass, classtype);
         }
 

@@ -7,18 +7,11 @@ namespace FRTClient.WebStrans
     public partial class WebStransSoapClient
     {
         /// <summary>
-        /// The receipt of the account's last transaction: "Recharge", "Consume" or "Withdraw"; "" when none.
+        /// The receipt the account can have reprinted: "Recharge" (充值回执) once it has a recharge; "" when none.
         /// </summary>
         public string GetRptName(SoapHeader h, int SAID)
         {
-            object type = Db.Scalar("select STType from mSTrans where SAID=@p0 order by STID desc limit 1", SAID);
-            switch (type == null ? 0 : Convert.ToInt32(type))
-            {
-                case 1: return "Recharge";
-                case 2: return "Consume";
-                case 3: return "Withdraw";
-                default: return "";
-            }
+            return Convert.ToInt32(Db.Scalar("select count(*) from mSTrans where SAID=@p0 and STType=1", SAID)) > 0 ? "Recharge" : "";
         }
 
         /// <summary>

@@ -50,17 +50,6 @@ namespace Tests
                 : Edit(() => Ui.Find<ToolStrip>(s, t => true).Items[button].PerformClick(), fill);
         }
 
-        static DataTable Query(string sql)
-        {
-            using (var con = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("FRT_DB")))
-            {
-                con.Open();
-                DataTable dt = new DataTable();
-                dt.Load(new Mono.Data.Sqlite.SqliteCommand(sql, con).ExecuteReader());
-                return dt;
-            }
-        }
-
         [Fact]
         public void frmSacc_from_the_main_window_recharges_consumes_and_withdraws()
         {
@@ -82,7 +71,7 @@ namespace Tests
             }));
             Assert.Contains("储值账号:1", receipt);
             Assert.Contains("充值金额:100", receipt);
-            Assert.Equal(new[] { "1|100|0|100|01|", "2|30|100|70||中餐厅", "3|20|70|50||" }, Query("select * from mSTrans order by STID").Rows.Cast<DataRow>()
+            Assert.Equal(new[] { "1|100|0|100|01|", "2|30|100|70||中餐厅", "3|20|70|50||" }, TestDb.Query("select * from mSTrans order by STID").Rows.Cast<DataRow>()
                 .Select(r => string.Join("|", r["STType"], Convert.ToDouble(r["STAmount"]), Convert.ToDouble(r["STOldBalance"]),
                     Convert.ToDouble(r["STNewBalance"]), r["STPay"], r["STOutlet"])));
             main.Close();
@@ -98,7 +87,7 @@ namespace Tests
             Assert.Equal(new[] { "确定要解冻该储值帐户吗？", "解冻成功！" }, Tool(s, "btnUnFrize"));
             Assert.Equal(new[] { "取款失败-储值余额不足" }, Tool(s, "btnwithdrawl", d => Set(d, "txtAmount", "10")));
             Assert.Equal(new[] { "取款金额必须大于0！" }, Tool(s, "btnwithdrawl", d => Set(d, "txtAmount", "0")));
-            Assert.Equal(0, Query("select * from mSTrans").Rows.Count);
+            Assert.Equal(0, TestDb.Query("select * from mSTrans").Rows.Count);
             s.Close();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using Mono.Data.Sqlite;
 using SysLib;
@@ -28,6 +29,20 @@ namespace Tests
                 for (int i = 0; i < args.Length; i++)
                     cmd.Parameters.AddWithValue("@p" + i, args[i]);
                 cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// The rows a query gives, read straight from the database.
+        /// </summary>
+        public static DataTable Query(string sql)
+        {
+            using (SqliteConnection con = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("FRT_DB")))
+            {
+                con.Open();
+                DataTable dt = new DataTable();
+                dt.Load(new SqliteCommand(sql, con).ExecuteReader());
+                return dt;
             }
         }
     }

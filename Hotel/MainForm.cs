@@ -27,7 +27,7 @@ namespace Hotel
             this.CloseEvent += delegate { this.Close(); };
             toolBar = new FlowLayoutPanel();
             toolBar.Dock = DockStyle.Top;
-            toolBar.Height = 80;
+            toolBar.AutoSize = true;
             toolBar.BackColor = Color.FromArgb(240, 255, 255);
             this.Controls.Add(toolBar);
             // 子窗体显示在MdiClient中,内容面板不用

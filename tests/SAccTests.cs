@@ -112,13 +112,17 @@ namespace Tests
             frmSacc s = Open();
             TestDb.Exec("insert into mClass (ClassType, ClassCode, ClassName) values ('00', 'V1', '金卡')");
             ComboBox by = Ui.Find<ComboBox>(s, c => c.Name == "cmbSerch");
-            foreach (var search in new[] { Tuple.Create(0, "张"), Tuple.Create(1, "002"), Tuple.Create(2, "金卡") })
+            foreach (var search in new[] { Tuple.Create(0, "张"), Tuple.Create(1, "002"), Tuple.Create(2, "金卡"), Tuple.Create(2, "") })
             {
                 by.SelectedIndex = search.Item1;
                 Set(s, "txtSerchBy", search.Item2);
+                if (search.Item2 == "") // the level picker
+                    Ui.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<TextBox>(s, t => t.Name == "txtSerchBy"),
+                        new object[] { EventArgs.Empty }), DialogResult.OK, f => f.BeginInvoke((Action)(() => Ui.Click(f, "确定"))));
                 Ui.Click(s, "查询");
                 Assert.Single(Column(s, "ProfileName"), search.Item1 == 0 ? "张三" : "李四");
             }
+            Assert.Equal("V1", Get(s, "txtSerchBy"));
             Set(s, "txtSerchBy", "");
             Ui.Click(s, "查询");
             TreeView tv = Ui.Find<TreeView>(s, t => true);

@@ -62,6 +62,9 @@ namespace Tests
             Assert.Equal(new[] { "消费成功！" }, Tool(s, "btnConsunm", d => Set(d, "txtAmount", "30")));
             Assert.Equal(new[] { "取款成功！" }, Tool(s, "btnwithdrawl", d => Set(d, "txtAmount", "20")));
             Assert.Equal(50.0, Convert.ToDouble(Row(s, "SAID", "1")["SABalance"]));
+            List<string> types = null;
+            Ui.Run(() => Tool(s, "btnSAccDet"), DialogResult.OK, f => f.BeginInvoke((Action)delegate { types = Column(f, "STTypeName"); f.Close(); }));
+            Assert.Equal(new[] { "充值", "消费", "取款" }, types);
             TestDb.Exec("insert into bReportFun (FunName, SqlText) values ('Recharge', 'select SAID, STAmount Amount, STNewBalance SABalance from mSTrans where SAID = @p0 and STType = 1')");
             string receipt = null;
             Ui.Run(() => Tool(s, "btnRePrint"), DialogResult.OK, f => f.BeginInvoke((Action)delegate

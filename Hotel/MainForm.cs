@@ -96,6 +96,7 @@ namespace Hotel
                 ShowChild(new ReportModule.frmCashRptView(code, "帐单预览", fl));
             });
             AddButton("电话计费", () => ShowChild(new TelCollector()));
+            AddButton("储值帐户", "LANNEVEL", "LANNEVEL.SAcc.frmSacc", "");
         }
 
         /// <summary>

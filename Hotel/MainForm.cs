@@ -76,6 +76,18 @@ namespace Hotel
             AddButton("设置会员密码", () => { using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.Add, "")) f.ShowDialog(this); });
             AddButton("修改会员密码", () => { string p = Ask("原密码"); if (p != null) using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.Edt, p)) f.ShowDialog(this); });
             AddButton("验证会员密码", () => { string p = Ask("会员密码"); if (p != null) using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.View, p)) f.ShowDialog(this); });
+            AddButton("报表管理", () => { string code = Ask("报表代码"); if (code != null) ShowChild(new ReportModule.frmRptCross(code)); });
+            AddButton("帐单预览", () =>
+            {
+                string code = Ask("报表代码");
+                if (code == null) return;
+                using (BaseTools.UI.frmCondition frm = new BaseTools.UI.frmCondition(code))
+                    if (BaseTools.UI.frmCondition.lcondition != null && frm.ShowDialog(this) != DialogResult.OK) return;
+                List<ReportModule.FieldList> fl = new List<ReportModule.FieldList>();
+                foreach (BaseTools.UI.Condition c in BaseTools.UI.frmCondition.lcondition ?? new List<BaseTools.UI.Condition>())
+                    fl.Add(new ReportModule.FieldList { FieldName = c.sCode, FieldValue = c.sValue });
+                ShowChild(new ReportModule.frmCashRptView(code, "帐单预览", fl));
+            });
         }
 
         /// <summary>

@@ -88,6 +88,9 @@ namespace Hotel
                     fl.Add(new ReportModule.FieldList { FieldName = c.sCode, FieldValue = c.sValue });
                 ShowChild(new ReportModule.frmCashRptView(code, "帐单预览", fl));
             });
+            AddButton("发卡中心", "LANNEVEL", "LANNEVEL.SendCard.frmSendCard", "");
+            AddButton("会员级别", () => { using (Form f = new LANNEVEL.SystemSetup.frmClassEdit(SysLib.SysVar.TStat.Add)) f.ShowDialog(this); });
+            AddButton("优惠条款", () => { using (Form f = new LANNEVEL.SystemSetup.frmPRuleEdit(SysLib.SysVar.TStat.Add)) f.ShowDialog(this); });
         }
 
         /// <summary>

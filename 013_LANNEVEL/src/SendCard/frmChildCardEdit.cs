@@ -388,8 +388,7 @@ namespace LANNEVEL.SendCard
 
                     if (!cws.CheckCardIn(WSCardSoap.GetHeader(), cmbCardCode.Text)) //如果卡编号不存在
                     {
-                        // Answering No here still goes on to issue the card; only cancelling the
-                        // stock-in dialog stops it.
+                        // Answering No, or cancelling the stock-in dialog, stops the issue.
                         if (MessageBox.Show("该卡片不在库中，是否对该卡片入库？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             using (frmCardIn frm = new frmCardIn(cmbCardCode.Text))
@@ -400,6 +399,8 @@ namespace LANNEVEL.SendCard
                                 }
                             }
                         }
+                        else
+                            return;
 
                     }
                 }
@@ -479,7 +480,7 @@ namespace LANNEVEL.SendCard
             int SAID = wsa.GetMaxSAID(WSSaccSoap.GetHeader());
             FRTClient.WebProfile.WebProfileSoapClient wsp = WSProfileSoap.GetSoap(SysVar.MPSIP);
             int ProfileID = wsp.GetMaxprofileid(WSProfileSoap.GetHeader());
-            using (SAcc.frmFuntionRpt da = new SAcc.frmFuntionRpt("Recharge", null, null, SAID, ProfileID))
+            using (ReportModule.frmFuntionRpt da = new ReportModule.frmFuntionRpt("Recharge", null, null, SAID, ProfileID))
             {
                 da.ShowDialog();
             }

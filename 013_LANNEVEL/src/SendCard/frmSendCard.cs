@@ -1200,7 +1200,7 @@ namespace LANNEVEL.SendCard
                                 }
                             }
                         }
-                        else
+                        // 主卡本身也作废(选择是否同时作废子卡之后)
                         {
                             if (!client.SetState(WSCardSoap.GetHeader(), strCardID, 3, SysVar.sysinfo.UserID, ref strErr))
                             {
@@ -1561,7 +1561,7 @@ namespace LANNEVEL.SendCard
                                 }
                             }
                         }
-                        else
+                        // 主卡本身也作废(选择是否同时作废子卡之后)
                         {
                             if (!client.SetState(WSCardSoap.GetHeader(), strCardID, 3, SysVar.sysinfo.UserID, ref strErr))
                             {

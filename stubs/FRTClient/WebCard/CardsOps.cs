@@ -13,8 +13,9 @@ namespace FRTClient.WebCard
             + " p.ProfileType, p.ProfileShareSAcc, p.ProfileTel, p.ProfilePwd, p.ProfileValidFrom, p.ProfileDutyTitle, p.ProfileFirm,"
             + " p.ProfileRemarks, p.ProfilePhoto, p.ProfileSign, mClass.ClassName ProfileClassName,"
             + " case cCard.CardState when '1' then '在库' when '2' then '持有' when '3' then '挂失' when '4' then '作废' end CardStates,"
-            + " (select CardCode from cCard m where m.CardID = cCard.MainCardID) MainCardCode, s.SABalance, s.SAMinBalance, s.SASalePrice,"
-            + " s.SASaler, s.SAOpenDate, s.SAValidDate, a.PATTLCharge, a.PATTLPoint, a.PAPointLeft from cCard"
+            + " (select CardCode from cCard m where m.CardID = cCard.MainCardID) MainCardCode, ifnull(s.SABalance, 0) SABalance,"
+            + " ifnull(s.SAMinBalance, 0) SAMinBalance, ifnull(s.SASalePrice, 0) SASalePrice, s.SASaler, s.SAOpenDate, s.SAValidDate,"
+            + " ifnull(a.PATTLCharge, 0) PATTLCharge, ifnull(a.PATTLPoint, 0) PATTLPoint, ifnull(a.PAPointLeft, 0) PAPointLeft from cCard"
             + " join mProfile p on p.ProfileID = cCard.ProfileID left join mSacc s on s.SAID = cCard.SAID"
             + " left join mPAcc a on a.PAID = p.ProfilePAID left join mClass on mClass.ClassCode = p.ProfileClass) cCard";
 

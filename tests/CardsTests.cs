@@ -94,9 +94,9 @@ namespace Tests
             Ui.Find<ComboBox>(f, c => c.Name == combo).SelectedValue = value;
         }
 
-        static object Id(string code)
+        static string Id(string code)
         {
-            return Convert.ToInt64(Query("select CardID from cCard where CardCode = '" + code + "'").Rows[0][0]);
+            return Convert.ToString(Query("select CardID from cCard where CardCode = '" + code + "'").Rows[0][0]);
         }
 
         static DataTable Query(string sql)
@@ -119,9 +119,9 @@ namespace Tests
         {
             string err = "";
             Assert.True(main == null
-                ? Soap.SendMainCard(null, name, Id(code).ToString(), "V1", "", balance, 0, 0, DateTime.Now, "123", null, DateTime.Today, "", "", "", "",
+                ? Soap.SendMainCard(null, name, Id(code), "V1", "", balance, 0, 0, DateTime.Now, "123", null, DateTime.Today, "", "", "", "",
                     "", "", "01", "PC1", ref err)
-                : Soap.SendChildCard(null, name, Id(main).ToString(), Id(code).ToString(), "V1", "", 0, 0, 0, DateTime.Now, 1, "", "", null, null,
+                : Soap.SendChildCard(null, name, Id(main), Id(code), "V1", "", 0, 0, 0, DateTime.Now, 1, "", "", null, null,
                     "", "", "", "", "", "", "01", "PC1", ref err), err);
         }
 
@@ -132,7 +132,7 @@ namespace Tests
         {
             string err = "";
             TestDb.Exec("insert into mProfile (ProfileName) values (@p0)", name);
-            Assert.True(Soap.SendCard(null, Convert.ToInt32(Query("select max(ProfileID) from mProfile").Rows[0][0]), Id(code).ToString(), "01", ref err));
+            Assert.True(Soap.SendCard(null, Convert.ToInt32(Query("select max(ProfileID) from mProfile").Rows[0][0]), Id(code), "01", ref err));
         }
 
         static string State(string code)
@@ -163,7 +163,7 @@ namespace Tests
         {
             Basics(3);
             Member("张三", "C001");
-            TestDb.Exec("insert into mSTrans (CardID, STType, STAmount) values (@p0, 2, 30)", Id("C001").ToString());
+            TestDb.Exec("insert into mSTrans (CardID, STType, STAmount) values (@p0, 2, 30)", Id("C001"));
             Anonymous("李四", "C003");
             frmSendCard s = SendCard(0);
             string bills = null, log = null;

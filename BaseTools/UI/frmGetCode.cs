@@ -51,6 +51,21 @@ namespace BaseTools.UI
                     return Codes(FRTClient.Web.WSItemSoap.GetSoap(SysVar.MPSIP).GetmItemWere(FRTClient.Web.WSItemSoap.GetHeader(), ""), "ItemCode", "ItemName");
                 case "ClassName":
                     return Codes(FRTClient.Web.WSClassSoap.GetSoap(SysVar.MPSIP).GetmClass(FRTClient.Web.WSClassSoap.GetHeader(), ""), "ClassCode", "ClassName");
+                case "cCard":
+                    return Codes(FRTClient.Web.WSCardSoap.GetSoap(SysVar.MPSIP).SelectcCardWere(FRTClient.Web.WSCardSoap.GetHeader(), " where CardState = '1'"), "CardID", "CardCode");
+                case "MainCardID":
+                    return Codes(FRTClient.Web.WSCardSoap.GetSoap(SysVar.MPSIP).GetSendUnSignCard(FRTClient.Web.WSCardSoap.GetHeader(), " where cCard.CardState = '2' and cCard.ProfileID = cCard.ProfileMasterID"), "CardID", "CardCode");
+                case "STPay":
+                case "Pfltype":
+                case "PflClass":
+                    return Codes(FRTClient.Web.WSCodeSoap.GetSoap(SysVar.MPSIP).SelByType(FRTClient.Web.WSCodeSoap.GetHeader(), kind == "STPay" ? "stpay" : "p" + kind.Substring(1), 0), "CodeCode", "CodeName");
+                case "pClass":
+                case "mClass":
+                    return Codes(FRTClient.Web.WSClassSoap.GetSoap(SysVar.MPSIP).GetmClass(FRTClient.Web.WSClassSoap.GetHeader(), kind == "pClass" ? " where ClassType = '00'" : " where ClassType = '01'"), "ClassCode", "ClassName");
+                case "frtRoomType":
+                    return Codes(FRTClient.Web.WSSysSetSoap.GetSoap(SysVar.MPSIP).GetRmType(FRTClient.Web.WSSysSetSoap.GetHeader(), ""), "Code", "CName");
+                case "frtRoomPrice":
+                    return Codes(FRTClient.Web.WSSysSetSoap.GetSoap(SysVar.MPSIP).GetRmPrice(FRTClient.Web.WSSysSetSoap.GetHeader(), ""), "Code", "CName");
                 case "duty":
                     return Codes(SysVar.sysinfo.CodeInfo[SysVar.CodeType.Duty], "CodeCode", "CodeName");
                 default:

@@ -32,9 +32,25 @@ namespace FRTClient.WebCard
         /// </summary>
         public DataTable GetSendUnSignCard(SoapHeader h, string strWhere)
         {
-            DataTable dt = Db.Select("select * from (" + CardList + " where ProfileSign = 0) cCard" + strWhere + " order by CardCode");
+            DataTable dt = TextID(Db.Select("select * from (" + CardList + " where ProfileSign = 0) cCard" + strWhere + " order by CardCode"));
             dt.Columns.Remove("MainCardID");
             dt.Columns["MainCardCode"].ColumnName = "MainCardID";
+            return dt;
+        }
+
+        /// <summary>
+        /// The cards with CardID as text, the way the callers pass it.
+        /// </summary>
+        private static DataTable TextID(DataTable dt)
+        {
+            dt.PrimaryKey = null;
+            dt.Constraints.Clear();
+            DataColumn id = dt.Columns.Add("CardID_", typeof(string));
+            foreach (DataRow r in dt.Rows)
+                r[id] = r["CardID"].ToString();
+            id.SetOrdinal(dt.Columns["CardID"].Ordinal);
+            dt.Columns.Remove("CardID");
+            id.ColumnName = "CardID";
             return dt;
         }
 

@@ -11,7 +11,7 @@ namespace FRTClient.WebCard
         /// </summary>
         public DataTable SelectcCardWere(SoapHeader h, string strWhere)
         {
-            return Db.Select("select * from cCard" + strWhere + " order by CardID");
+            return TextID(Db.Select("select * from cCard" + strWhere + " order by CardID"));
         }
     }
 }

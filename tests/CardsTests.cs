@@ -96,18 +96,7 @@ namespace Tests
 
         static string Id(string code)
         {
-            return Convert.ToString(Query("select CardID from cCard where CardCode = '" + code + "'").Rows[0][0]);
-        }
-
-        static DataTable Query(string sql)
-        {
-            using (var con = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("FRT_DB")))
-            {
-                con.Open();
-                DataTable dt = new DataTable();
-                dt.Load(new Mono.Data.Sqlite.SqliteCommand(sql, con).ExecuteReader());
-                return dt;
-            }
+            return Convert.ToString(TestDb.Query("select CardID from cCard where CardCode = '" + code + "'").Rows[0][0]);
         }
 
         static FRTClient.WebCard.WebCardSoapClient Soap = FRTClient.Web.WSCardSoap.GetSoap("127.0.0.1");
@@ -132,12 +121,12 @@ namespace Tests
         {
             string err = "";
             TestDb.Exec("insert into mProfile (ProfileName) values (@p0)", name);
-            Assert.True(Soap.SendCard(null, Convert.ToInt32(Query("select max(ProfileID) from mProfile").Rows[0][0]), Id(code), "01", ref err));
+            Assert.True(Soap.SendCard(null, Convert.ToInt32(TestDb.Query("select max(ProfileID) from mProfile").Rows[0][0]), Id(code), "01", ref err));
         }
 
         static string State(string code)
         {
-            return Query("select CardState from cCard where CardCode = '" + code + "'").Rows[0][0].ToString();
+            return TestDb.Query("select CardState from cCard where CardCode = '" + code + "'").Rows[0][0].ToString();
         }
 
         [Fact]
@@ -179,9 +168,9 @@ namespace Tests
             Ui.Find<TabControl>(s, t => true).SelectedIndex = 1;
             Assert.Equal("修改失败！原密码不正确", Tool(s, "dgvUnNameMember", "C003", "修改密码", f => { Set(f, "txtOldPwd", "1"); Set(f, "txtNewPwd", "456"); Set(f, "txtNewPwd2", "456"); }).First());
             Tool(s, "dgvUnNameMember", "C003", "修改密码", f => { Set(f, "txtOldPwd", "123"); Set(f, "txtNewPwd", "456"); Set(f, "txtNewPwd2", "456"); });
-            Assert.Equal("456", Query("select ProfilePwd from mProfile where ProfileName = '李四'").Rows[0][0]);
+            Assert.Equal("456", TestDb.Query("select ProfilePwd from mProfile where ProfileName = '李四'").Rows[0][0]);
             Tool(s, "dgvUnNameMember", "C003", "重置密码", f => { Set(f, "txtNewPwd", "000"); Set(f, "txtNewPwd2", "000"); });
-            Assert.Equal("000", Query("select ProfilePwd from mProfile where ProfileName = '李四'").Rows[0][0]);
+            Assert.Equal("000", TestDb.Query("select ProfilePwd from mProfile where ProfileName = '李四'").Rows[0][0]);
         }
 
         [Fact]
@@ -197,7 +186,7 @@ namespace Tests
                 Set(f, "cmbCardCode", "C009");
             }, DialogResult.No));
             Assert.Equal("该卡片不在库中，是否对该卡片入库？", messages);
-            Assert.Equal(1L, Query("select count(*) from mProfile").Rows[0][0]);
+            Assert.Equal(1L, TestDb.Query("select count(*) from mProfile").Rows[0][0]);
         }
 
         [Fact]
@@ -215,7 +204,7 @@ namespace Tests
                 foreach (string box in new[] { "txtClassFactor", "txtClassPoint", "txtClassFee0", "txtClassFee1", "txtClassFee2", "txtClassFee3", "txtClassFee4", "txtClassFee5" })
                     Set(f, box, "1");
             }).Single());
-            Assert.Equal("银卡", Query("select ClassName from mClass where ClassType = '00' and ClassCode = 'V2' and ClassLevel = 2").Rows[0][0]);
+            Assert.Equal("银卡", TestDb.Query("select ClassName from mClass where ClassType = '00' and ClassCode = 'V2' and ClassLevel = 2").Rows[0][0]);
 
             Assert.Equal("新增成功！", Dialogs(() => Open("优惠条款"), f =>
             {
@@ -228,7 +217,7 @@ namespace Tests
                 Set(f, "txtPRSrv", "0");
                 Set(f, "txtPRPrice", "0");
             }).Single());
-            DataRow rule = Query("select * from mPRule").Rows.Cast<DataRow>().Single();
+            DataRow rule = TestDb.Query("select * from mPRule").Rows.Cast<DataRow>().Single();
             Assert.Equal("银卡九折|V2|10|1", rule["PRName"] + "|" + rule["ClassCode"] + "|" + rule["PRType"] + "|" + rule["OutletID"]);
         }
 

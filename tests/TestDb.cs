@@ -30,5 +30,16 @@ namespace Tests
                 cmd.ExecuteNonQuery();
             }
         }
+
+        public static System.Data.DataTable Query(string sql)
+        {
+            using (SqliteConnection con = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("FRT_DB")))
+            {
+                con.Open();
+                System.Data.DataTable dt = new System.Data.DataTable();
+                dt.Load(new SqliteCommand(sql, con).ExecuteReader());
+                return dt;
+            }
+        }
     }
 }

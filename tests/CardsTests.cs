@@ -190,6 +190,32 @@ namespace Tests
         }
 
         [Fact]
+        public void frmGroupCardEdit_issues_a_group_card_with_a_member_card_from_frmChildGrpCardEdit()
+        {
+            Basics(2);
+            TestDb.Exec("insert into mClass (ClassType, ClassCode, ClassName) values ('01', 'G1', '团体卡')");
+            frmSendCard s = SendCard(1);
+            Tool(s, "dgvUnNameMember", null, "发行团卡", f =>
+            {
+                if (f is frmChildGrpCardEdit)
+                {
+                    Set(f, "txtProName", "王五");
+                    Pick(f, "cmbCardCode", Id("C002"));
+                    Pick(f, "cmbCardClass", "G1");
+                    return;
+                }
+                Set(f, "txtProName", "旅行团");
+                Set(f, "txtGroupNo", "T01");
+                Pick(f, "cmbCardCode", Id("C001"));
+                ((IButtonControl)Ui.Find<Control>(f, c => c.Name == "btnAddMember")).PerformClick();
+            });
+            DataRow group = Card(s, "dgvUnNameMember", "C001"), member = Card(s, "dgvUnNameMember", "C002");
+            Assert.Equal("旅行团|01|T01", group["ProfileName"] + "|" + group["ProfileType"] + "|" + group["ProfileGroupNo"]);
+            Assert.Equal("王五|T01|团体卡", member["ProfileName"] + "|" + member["ProfileGroupNo"] + "|" + member["ProfileClassName"]);
+            Assert.Equal(group["ProfileID"], member["ProfileMasterID"]);
+        }
+
+        [Fact]
         public void a_member_level_and_a_discount_rule_added_from_the_main_window()
         {
             Basics(0);

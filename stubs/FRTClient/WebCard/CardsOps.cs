@@ -39,12 +39,14 @@ namespace FRTClient.WebCard
         }
 
         /// <summary>
-        /// The cards with CardID as text, the way the callers pass it.
+        /// The cards with CardID as text, the way the callers pass it; rows may be added with any columns left empty.
         /// </summary>
         private static DataTable TextID(DataTable dt)
         {
             dt.PrimaryKey = null;
             dt.Constraints.Clear();
+            foreach (DataColumn c in dt.Columns)
+                c.AllowDBNull = true;
             DataColumn id = dt.Columns.Add("CardID_", typeof(string));
             foreach (DataRow r in dt.Rows)
                 r[id] = r["CardID"].ToString();

@@ -91,6 +91,7 @@ namespace Hotel
             AddButton("发卡中心", "LANNEVEL", "LANNEVEL.SendCard.frmSendCard", "");
             AddButton("会员级别", () => { using (Form f = new LANNEVEL.SystemSetup.frmClassEdit(SysLib.SysVar.TStat.Add)) f.ShowDialog(this); });
             AddButton("优惠条款", () => { using (Form f = new LANNEVEL.SystemSetup.frmPRuleEdit(SysLib.SysVar.TStat.Add)) f.ShowDialog(this); });
+            AddButton("储值帐户", "LANNEVEL", "LANNEVEL.SAcc.frmSacc", "");
         }
 
         /// <summary>

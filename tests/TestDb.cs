@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using Mono.Data.Sqlite;
 using SysLib;
@@ -31,12 +32,15 @@ namespace Tests
             }
         }
 
-        public static System.Data.DataTable Query(string sql)
+        /// <summary>
+        /// The rows a query gives, read straight from the database.
+        /// </summary>
+        public static DataTable Query(string sql)
         {
             using (SqliteConnection con = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("FRT_DB")))
             {
                 con.Open();
-                System.Data.DataTable dt = new System.Data.DataTable();
+                DataTable dt = new DataTable();
                 dt.Load(new SqliteCommand(sql, con).ExecuteReader());
                 return dt;
             }

@@ -37,7 +37,7 @@ create table if not exists PB_Member_DHJF (ID integer primary key autoincrement,
 create table if not exists PB_Member_Log (ID integer primary key autoincrement, HotelID varchar, MID varchar, Dat datetime, Oper varchar, LogTxt varchar);
 create table if not exists PB_ComCode (DictCode varchar, code varchar, Title varchar, primary key (DictCode, code));
 create table if not exists mClass (ClassType varchar, ClassCode varchar, ClassName varchar, ClassEName varchar, ClassLevel int, ClassFactor decimal(18,2), ClassPoint decimal(18,2), ClassFee0 decimal(18,2), ClassFee1 decimal(18,2), ClassFee2 decimal(18,2), ClassFee3 decimal(18,2), ClassFee4 decimal(18,2), ClassFee5 decimal(18,2), ClassBonusPoint bit, ClassPreferential bit, ClassAward bit, ClassRemarks varchar, primary key (ClassType, ClassCode));
-create table if not exists bReport (HotelID varchar, Code varchar, CName varchar, rpttype int, DataWindow varchar, paramcnt int, funname varchar, Type int, primary key (HotelID, Code));
+create table if not exists bReport (HotelID varchar, Code varchar, rpttype int, DataWindow varchar, paramcnt int, funname varchar, Type int, primary key (HotelID, Code));
 create table if not exists bReportCond (HotelID varchar, Code varchar, SeqID int, sCode varchar, ParamType int not null default 0);
 create table if not exists bReportFun (FunName varchar primary key, SqlText varchar);
 create table if not exists mCardLog (LogID integer primary key autoincrement, CardID int, LogTime datetime, LogAction varchar, LogUser varchar, LogRemarks varchar);

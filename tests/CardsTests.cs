@@ -148,7 +148,7 @@ namespace Tests
         }
 
         [Fact]
-        public void frmSendCard_replaces_a_card_shows_its_log_and_bills_and_changes_and_resets_a_password()
+        public void frmSendCard_replaces_a_card_shows_its_log_and_bills_changes_a_password_and_upgrades_a_card()
         {
             Basics(3);
             Member("张三", "C001");
@@ -171,6 +171,9 @@ namespace Tests
             Assert.Equal("456", TestDb.Query("select ProfilePwd from mProfile where ProfileName = '李四'").Rows[0][0]);
             Tool(s, "dgvUnNameMember", "C003", "重置密码", f => { Set(f, "txtNewPwd", "000"); Set(f, "txtNewPwd2", "000"); });
             Assert.Equal("000", TestDb.Query("select ProfilePwd from mProfile where ProfileName = '李四'").Rows[0][0]);
+            Tool(s, "dgvUnNameMember", "C003", "升为会员");
+            Assert.Null(Card(s, "dgvUnNameMember", "C003"));
+            Assert.Equal("1", TestDb.Query("select ProfileSign from mProfile where ProfileName = '李四'").Rows[0][0].ToString());
         }
 
         [Fact]

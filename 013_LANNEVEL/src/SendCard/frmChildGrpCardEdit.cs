@@ -885,7 +885,6 @@ namespace LANNEVEL.SendCard
             this.btnCancel.TabIndex = 71;
             this.btnCancel.Text = "取消";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click_1);
-            this.btnCancel.Enter += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnOK
             // 

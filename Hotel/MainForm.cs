@@ -96,6 +96,9 @@ namespace Hotel
                 ShowChild(new ReportModule.frmCashRptView(code, "帐单预览", fl));
             });
             AddButton("电话计费", () => ShowChild(new TelCollector()));
+            AddButton("发卡中心", "LANNEVEL", "LANNEVEL.SendCard.frmSendCard", "");
+            AddButton("会员级别", () => { using (Form f = new LANNEVEL.SystemSetup.frmClassEdit(SysLib.SysVar.TStat.Add)) f.ShowDialog(this); });
+            AddButton("优惠条款", () => { using (Form f = new LANNEVEL.SystemSetup.frmPRuleEdit(SysLib.SysVar.TStat.Add)) f.ShowDialog(this); });
             AddButton("储值帐户", "LANNEVEL", "LANNEVEL.SAcc.frmSacc", "");
         }
 

@@ -46,8 +46,7 @@ namespace LANNEVEL.Other
             DialogLayout.Dialog(this, text, 320, 505);
             int row = 0;
             txtProName = DialogLayout.Field(this, "姓名：", "txtProName", new TextBox(), row++);
-            cmbCardCode = Bind(DialogLayout.Field(this, "卡编号：", "cmbCardCode", new ComboBox(), row++),
-                WSCardSoap.GetSoap(SysVar.MPSIP).SelectcCardWere(WSCardSoap.GetHeader(), " where CardState = '1'"), "CardCode", "CardID");
+            cmbCardCode = frmSelctMember.CardBox(this, row++);
             cmbCardClass = Bind(DialogLayout.Field(this, "会员级别：", "cmbCardClass", new ComboBox(), row++),
                 WSClassSoap.GetSoap(SysVar.MPSIP).GetmClass(WSClassSoap.GetHeader(), " where ClassType = '" + classType + "'"), "ClassName", "ClassCode");
             txtTel = DialogLayout.Field(this, "电话：", "txtTel", new TextBox(), row++);
@@ -70,7 +69,7 @@ namespace LANNEVEL.Other
             DialogLayout.Button(this, "btnCancel", "取消", 210, 460, delegate { this.Close(); });
         }
 
-        private static ComboBox Bind(ComboBox cmb, DataTable dt, string display, string value)
+        internal static ComboBox Bind(ComboBox cmb, DataTable dt, string display, string value)
         {
             cmb.DropDownStyle = ComboBoxStyle.DropDownList;
             cmb.DataSource = dt;

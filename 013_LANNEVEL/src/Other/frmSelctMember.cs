@@ -34,12 +34,8 @@ namespace LANNEVEL.Other
         /// </summary>
         internal static ComboBox CardBox(Form f, int row)
         {
-            ComboBox cmb = DialogLayout.Field(f, "卡编号：", "cmbCardCode", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, row);
-            cmb.DataSource = WSCardSoap.GetSoap(SysVar.MPSIP).SelectcCardWere(WSCardSoap.GetHeader(), " where CardState = '1'");
-            cmb.DisplayMember = "CardCode";
-            cmb.ValueMember = "CardID";
-            cmb.SelectedIndex = -1;
-            return cmb;
+            return frmMainCardEdit.Bind(DialogLayout.Field(f, "卡编号：", "cmbCardCode", new ComboBox(), row),
+                WSCardSoap.GetSoap(SysVar.MPSIP).SelectcCardWere(WSCardSoap.GetHeader(), " where CardState = '1'"), "CardCode", "CardID");
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -13,13 +13,11 @@ namespace LANNEVEL.Other
     /// </summary>
     public class frmSelctMember : Form
     {
-        private string mode;
         private DataGridView dgvMember;
         private ComboBox cmbCardCode;
 
         public frmSelctMember(string mode)
         {
-            this.mode = mode;
             DialogLayout.Dialog(this, "发卡", 480, 365);
             dgvMember = DialogLayout.Grid(this, new Rectangle(10, 10, 460, 250), "ProfileID", "会员编号", "ProfileName", "会员姓名",
                 "ProfileClassName", "会员级别", "ProfileGroupNo", "团体编号", "ProfileTel", "电话");

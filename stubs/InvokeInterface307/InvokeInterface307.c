@@ -19,9 +19,7 @@ static int fail(int err)
 
 int CreateGuestCard(const char *PortName, const unsigned char *agentId, CardInfo *pInfo)
 {
-    char path[4096];
-    card_path(path, sizeof path, "InvokeInterface307.card");
-    FILE *f = fopen(path, "w");
+    FILE *f = card_open("InvokeInterface307.card", "w");
     if (!f)
         return fail(2);
     fprintf(f, "%u %hu %hu %hu %hu %hu %hu %hu %hu %hu\n", pInfo->RoomAddr, pInfo->isEmpty, pInfo->Year, pInfo->Mon,
@@ -32,9 +30,7 @@ int CreateGuestCard(const char *PortName, const unsigned char *agentId, CardInfo
 
 int ReadGuestCardInfo(const char *PortName, CardInfo *pInfo)
 {
-    char path[4096];
-    card_path(path, sizeof path, "InvokeInterface307.card");
-    FILE *f = fopen(path, "r");
+    FILE *f = card_open("InvokeInterface307.card", "r");
     if (!f)
         return fail(1);
     int n = fscanf(f, "%u %hu %hu %hu %hu %hu %hu %hu %hu %hu", &pInfo->RoomAddr, &pInfo->isEmpty, &pInfo->Year,

@@ -25,11 +25,9 @@ short NewCardInit(short *Rom, short CardType)
 
 short MakeGuestCard(short *Rom, short Building, unsigned char *Room, short *Start, short *End)
 {
-    char path[4096];
     if (!port_open)
         return -6;
-    card_path(path, sizeof path, "MakeCard.card");
-    FILE *f = fopen(path, "w");
+    FILE *f = card_open("MakeCard.card", "w");
     if (!f)
         return -5;
     fprintf(f, "%hd %.6s", Building, (char *)Room);
@@ -43,12 +41,11 @@ short MakeGuestCard(short *Rom, short Building, unsigned char *Room, short *Star
 
 short ReadOneOpenDoorRecord(short *Building, short *Room, short *Kind, short *OpenTime, short *Rom)
 {
-    char path[4096], room[8] = "";
+    char room[8] = "";
     short start[5];
     if (!port_open)
         return -6;
-    card_path(path, sizeof path, "MakeCard.card");
-    FILE *f = fopen(path, "r");
+    FILE *f = card_open("MakeCard.card", "r");
     if (!f)
         return -1;
     int n = fscanf(f, "%hd %7s", Building, room);

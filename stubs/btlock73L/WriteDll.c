@@ -6,9 +6,7 @@
 int WriteCard(int port, int cardtype, int SectorNo, const char *HotelPsw, unsigned int ClientID, const char *lockno,
               int GuestSer, const char *DoorID, const char *BDate, const char *EDate)
 {
-    char path[4096];
-    card_path(path, sizeof path, "BiDa.card");
-    FILE *f = fopen(path, "w");
+    FILE *f = card_open("BiDa.card", "w");
     if (!f)
         return 6;
     fprintf(f, "%s %d %s %s\n", lockno, GuestSer, BDate, EDate);

@@ -7,9 +7,8 @@ int Read_Guest_Card(unsigned char Port, unsigned char ReaderType, unsigned char 
                     unsigned int ClientID, int *CardNo, int *GuestSN, int *GuestIdx, char *DoorID, char *SuitDoor,
                     char *PubDoor, char *BeginTime, char *EndTime)
 {
-    char path[4096], lockno[64], beg[16], end[16];
-    card_path(path, sizeof path, "BiDa.card");
-    FILE *f = fopen(path, "r");
+    char lockno[64], beg[16], end[16];
+    FILE *f = card_open("BiDa.card", "r");
     if (!f)
         return 2;
     int n = fscanf(f, "%63s %d %15s %15s", lockno, GuestSN, beg, end);

@@ -2,34 +2,21 @@
  * A blank Mifare card always lies on the reader; the card (64 blocks of 16 bytes) is kept in a file:
  * the one named by MWRF32_CARD, else mwrf32.card beside this library. A write stores a block, a read
  * returns it. Every call answers 0 (success); usb_init and rf_init give the device handle 1. */
-#define _GNU_SOURCE
-#include <dlfcn.h>
-#include <stdio.h>
+#include "../LockCard/card.h"
 #include <stdlib.h>
-#include <string.h>
 
 #define BLOCKS 64
 static unsigned char card[BLOCKS * 16];
 
-static const char *card_path(void)
+static FILE *open_card(const char *mode)
 {
-    static char path[4096];
     const char *env = getenv("MWRF32_CARD");
-    Dl_info info;
-    char *slash;
-    if (env && *env)
-        return env;
-    if (!dladdr((void *)card_path, &info) || !info.dli_fname)
-        return "mwrf32.card";
-    snprintf(path, sizeof path - 16, "%s", info.dli_fname);
-    slash = strrchr(path, '/');
-    strcpy(slash ? slash + 1 : path, "mwrf32.card");
-    return path;
+    return env && *env ? fopen(env, mode) : card_open("mwrf32.card", mode);
 }
 
 static void load(void)
 {
-    FILE *f = fopen(card_path(), "rb");
+    FILE *f = open_card("rb");
     memset(card, 0, sizeof card);
     if (f)
     {
@@ -40,7 +27,7 @@ static void load(void)
 
 static short save(void)
 {
-    FILE *f = fopen(card_path(), "wb");
+    FILE *f = open_card("wb");
     if (!f)
         return 1;
     fwrite(card, 1, sizeof card, f);

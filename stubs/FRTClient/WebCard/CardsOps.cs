@@ -76,8 +76,7 @@ namespace FRTClient.WebCard
         /// </summary>
         public DataTable GetCardBill(SoapHeader h, string CardID)
         {
-            return Db.Select("select mSTrans.*, case STType when 1 then '充值' when 2 then '消费' when 3 then '取款' when -1 then '冲减充值'"
-                + " when -2 then '冲减消费' when -3 then '冲减取款' end STTypeName from mSTrans where CardID=@p0 order by STID desc", CardID);
+            return Db.Select("select mSTrans.*, " + WebStrans.WebStransSoapClient.STTypeName + " from mSTrans where CardID=@p0 order by STID desc", CardID);
         }
 
         /// <summary>

@@ -8,12 +8,17 @@ namespace FRTClient.WebStrans
     public partial class WebStransSoapClient
     {
         /// <summary>
+        /// The name of a transaction's type (STType) as the column STTypeName.
+        /// </summary>
+        internal const string STTypeName = "case STType when 1 then '充值' when 2 then '消费' when 3 then '取款' when -1 then '冲减充值'"
+            + " when -2 then '冲减消费' when -3 then '冲减取款' end STTypeName";
+
+        /// <summary>
         /// The transactions with type, payment and clerk names; strWhere is "" or begins with " where ".
         /// </summary>
         public DataTable GetmSTrans(SoapHeader h, string strWhere)
         {
-            return Db.Select("select * from (select mSTrans.*, case STType when 1 then '充值' when 2 then '消费' when 3 then '取款'"
-                + " when -1 then '冲减充值' when -2 then '冲减消费' when -3 then '冲减取款' end STTypeName,"
+            return Db.Select("select * from (select mSTrans.*, " + STTypeName + ","
                 + " (select CodeName from mCode where CodeType='stpay' and CodeCode=mSTrans.STPay) PayType,"
                 + " (select UsrName from uUser where UserID=mSTrans.STInputer) EMPName from mSTrans) mSTrans" + strWhere + " order by STID");
         }

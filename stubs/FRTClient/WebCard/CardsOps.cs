@@ -238,13 +238,10 @@ namespace FRTClient.WebCard
                 ProfileMasterID = Convert.ToInt32(main.Rows[0]["ProfileID"]), ProfileTel = Tel, ProfilePwd = Pwd, ProfileValidFrom = ValidFrom,
                 ProfileDutyTitle = DutyTitle, ProfileFirm = Firm, ProfileRemarks = Remarks, ProfilePhoto = Image(Photo) };
             if (SAIDShare == 1)
-            {
                 p.ProfileSAID = Convert.ToInt32(main.Rows[0]["SAID"]);
-                return Issue(p, CardID, MainCardID, null, 0, SAPayType, UserID, WorkStation, ref id, ref strErr);
-            }
-            return Issue(p, CardID, MainCardID, new mSacc { SAMinBalance = SAMinBalance, SASalePrice = SASalePrice, SASaler = SASaler,
-                SAOpenDate = OpenDate, SAValidDate = ValidDate, SATel = Tel, SAFirm = Firm, SADutyTitle = DutyTitle }, SABalance, SAPayType,
-                UserID, WorkStation, ref id, ref strErr);
+            return Issue(p, CardID, MainCardID, SAIDShare == 1 ? null : new mSacc { SAMinBalance = SAMinBalance, SASalePrice = SASalePrice,
+                SASaler = SASaler, SAOpenDate = OpenDate, SAValidDate = ValidDate, SATel = Tel, SAFirm = Firm, SADutyTitle = DutyTitle },
+                SABalance, SAPayType, UserID, WorkStation, ref id, ref strErr);
         }
 
         /// <summary>

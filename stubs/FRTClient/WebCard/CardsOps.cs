@@ -76,8 +76,7 @@ namespace FRTClient.WebCard
         /// </summary>
         public DataTable GetCardBill(SoapHeader h, string CardID)
         {
-            return Db.Select("select mSTrans.*, case STType when 1 then '充值' when 2 then '消费' when 3 then '取款' when -1 then '冲减充值'"
-                + " when -2 then '冲减消费' when -3 then '冲减取款' end STTypeName from mSTrans where CardID=@p0 order by STID desc", CardID);
+            return Db.Select("select mSTrans.*, " + WebStrans.WebStransSoapClient.STTypeName + " from mSTrans where CardID=@p0 order by STID desc", CardID);
         }
 
         /// <summary>
@@ -239,13 +238,10 @@ namespace FRTClient.WebCard
                 ProfileMasterID = Convert.ToInt32(main.Rows[0]["ProfileID"]), ProfileTel = Tel, ProfilePwd = Pwd, ProfileValidFrom = ValidFrom,
                 ProfileDutyTitle = DutyTitle, ProfileFirm = Firm, ProfileRemarks = Remarks, ProfilePhoto = Image(Photo) };
             if (SAIDShare == 1)
-            {
                 p.ProfileSAID = Convert.ToInt32(main.Rows[0]["SAID"]);
-                return Issue(p, CardID, MainCardID, null, 0, SAPayType, UserID, WorkStation, ref id, ref strErr);
-            }
-            return Issue(p, CardID, MainCardID, new mSacc { SAMinBalance = SAMinBalance, SASalePrice = SASalePrice, SASaler = SASaler,
-                SAOpenDate = OpenDate, SAValidDate = ValidDate, SATel = Tel, SAFirm = Firm, SADutyTitle = DutyTitle }, SABalance, SAPayType,
-                UserID, WorkStation, ref id, ref strErr);
+            return Issue(p, CardID, MainCardID, SAIDShare == 1 ? null : new mSacc { SAMinBalance = SAMinBalance, SASalePrice = SASalePrice,
+                SASaler = SASaler, SAOpenDate = OpenDate, SAValidDate = ValidDate, SATel = Tel, SAFirm = Firm, SADutyTitle = DutyTitle },
+                SABalance, SAPayType, UserID, WorkStation, ref id, ref strErr);
         }
 
         /// <summary>

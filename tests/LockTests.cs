@@ -27,11 +27,6 @@ namespace Tests
             new IniHelper(LockBaseClass.configpath).WriteValue("UPFRT", "LockType", type);
         }
 
-        static DataTable Query(string sql)
-        {
-            return FRTClient.FRT.FRTSysSoap.GetSoap("127.0.0.1").SelectCodeInfo(null, "(" + sql + ")", "*", "");
-        }
-
         [Theory]
         [InlineData("DiJiErLock", "3-12-0508", "0508")]
         [InlineData("DijiErLockTCrd", "1-3-0302", "0302")]
@@ -103,7 +98,7 @@ namespace Tests
             TestDb.Exec("insert into sysPara values ('0001', 'LockCardNo', '7')");
             TestDb.Exec("insert into fAccount (HotelID, RMNo, Settled) values ('0001', '8101', 0)");
             Assert.Contains("制卡成功:8101", MakeCardForRoom());
-            DataRow log = Query("select * from cCardLog").Rows[0];
+            DataRow log = TestDb.Query("select * from cCardLog").Rows[0];
             Assert.Equal("8101", log["RMno"]);
             Assert.Equal("1", log["AccID"]);
             Assert.Equal("7", log["CardID"]);
@@ -121,8 +116,8 @@ namespace Tests
             TestDb.Exec("insert into bRoomData (HotelID, Code, LockNo, LockSer) values ('0001', '8101', '1-3-0302', 41)");
             TestDb.Exec("insert into sysPara values ('0001', 'LockSer', '1')");
             Assert.Contains("制卡成功:8101", MakeCardForRoom());
-            Assert.Equal("41", Query("select CardID from cCardLog").Rows[0][0]);
-            Assert.Equal("42", Query("select LockSer from bRoomData").Rows[0][0].ToString());
+            Assert.Equal("41", TestDb.Query("select CardID from cCardLog").Rows[0][0]);
+            Assert.Equal("42", TestDb.Query("select LockSer from bRoomData").Rows[0][0].ToString());
         }
 
         [Fact]
@@ -140,7 +135,7 @@ namespace Tests
                 List<string> shown = Ui.Run(() => { Ui.Click(f, "制卡"); Ui.Click(f, "制卡"); }, DialogResult.OK);
                 Assert.Equal(new[] { "制卡成功:8101", "制卡成功:8102" }, shown);
             }
-            DataTable log = Query("select AccID, RMno from cCardLog order by ID");
+            DataTable log = TestDb.Query("select AccID, RMno from cCardLog order by ID");
             Assert.Equal("1 8101,2 8102", string.Join(",", log.Rows[0][0] + " " + log.Rows[0][1], log.Rows[1][0] + " " + log.Rows[1][1]));
             Assert.Equal("3", FRTClient.FRT.FRTSysSoap.GetParaValue("LockCardNo", ""));
             LockBaseClass reader = LockBaseClass.CreateMyLockDll("MakeCard", new LockData());

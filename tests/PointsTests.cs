@@ -43,17 +43,6 @@ namespace Tests
             TestDb.Exec("insert into mItem (ItemCode, ItemName, ItemDebitCredit) values ('K1', '餐费', 'D')");
         }
 
-        static DataTable Query(string sql)
-        {
-            using (var con = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("FRT_DB")))
-            {
-                con.Open();
-                DataTable dt = new DataTable();
-                dt.Load(new Mono.Data.Sqlite.SqliteCommand(sql, con).ExecuteReader());
-                return dt;
-            }
-        }
-
         static void Tool(Form f, string name)
         {
             Ui.Find<ToolStrip>(f, t => true).Items[name].PerformClick();
@@ -139,10 +128,10 @@ namespace Tests
                 Assert.Equal(new[] { "确定要删除该积分吗？" }, Ui.Run(() => Ui.Click(f, "删除")));
                 Ui.Click(f, "确定");
             }
-            DataTable lines = Query("select * from mPTrans");
+            DataTable lines = TestDb.Query("select * from mPTrans");
             Assert.Equal("50", Convert.ToDouble(lines.Rows.Cast<DataRow>().Single()["PTPoint"]).ToString());
-            Assert.Equal("餐费", Query("select ItemName from mItem where ItemCode = '" + lines.Rows[0]["ItemCode"] + "'").Rows[0][0]);
-            Assert.Equal(50.0, Convert.ToDouble(Query("select PAPointLeft from mPAcc").Rows[0][0]));
+            Assert.Equal("餐费", TestDb.Query("select ItemName from mItem where ItemCode = '" + lines.Rows[0]["ItemCode"] + "'").Rows[0][0]);
+            Assert.Equal(50.0, Convert.ToDouble(TestDb.Query("select PAPointLeft from mPAcc").Rows[0][0]));
         }
 
         [Fact]
@@ -178,8 +167,8 @@ namespace Tests
             };
             Assert.Equal(new[] { "兑换成功！" }, exchange("2"));
             Assert.Equal(new[] { "兑换失败-积分余额不足" }, exchange("1"));
-            Assert.Equal(20.0, Convert.ToDouble(Query("select PAPointLeft from mPAcc").Rows[0][0]));
-            Assert.Equal(80.0, Convert.ToDouble(Query("select PTUsed from mPTrans").Rows[0][0]));
+            Assert.Equal(20.0, Convert.ToDouble(TestDb.Query("select PAPointLeft from mPAcc").Rows[0][0]));
+            Assert.Equal(80.0, Convert.ToDouble(TestDb.Query("select PTUsed from mPTrans").Rows[0][0]));
             using (frmmAward f = new frmmAward(1))
                 Assert.Equal(new[] { "雨伞" }, Column(f, "ItemName"));
         }
@@ -199,8 +188,8 @@ namespace Tests
                 Ui.Find<CheckBox>(f, c => c.Name == "chkMinus").Checked = true;
                 Assert.Empty(Column(f, "STTypeName"));
             }
-            Assert.Equal("1", Query("select STVoid from mSTrans where STType = 1").Rows[0][0].ToString());
-            Assert.Equal(0.0, Convert.ToDouble(Query("select SABalance from mSacc").Rows[0][0]));
+            Assert.Equal("1", TestDb.Query("select STVoid from mSTrans where STType = 1").Rows[0][0].ToString());
+            Assert.Equal(0.0, Convert.ToDouble(TestDb.Query("select SABalance from mSacc").Rows[0][0]));
         }
 
         [Fact]
@@ -218,7 +207,7 @@ namespace Tests
                 typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<Control>(f, c => c.Name == "txtGIAmount"), new object[] { EventArgs.Empty });
                 Assert.Equal(new[] { "增加成功！" }, Ui.Run(() => Ui.Click(f, "确定")));
             }
-            DataRow r = Query("select * from mGInv").Rows.Cast<DataRow>().Single();
+            DataRow r = TestDb.Query("select * from mGInv").Rows.Cast<DataRow>().Single();
             Assert.Equal("7|1|K1|果盘|3|3|01", string.Join("|", r["ProfileID"], r["OutletID"], r["ItemCode"], r["GIName"],
                 Convert.ToDouble(r["GIAmount"]), Convert.ToDouble(r["GIBalance"]), r["GIInputer"]));
         }

@@ -34,14 +34,9 @@ namespace Tests
             main.Show();
         }
 
-        static void Open(string button)
-        {
-            ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == button)).PerformClick();
-        }
-
         static frmSendCard SendCard(int tab)
         {
-            Open("发卡中心");
+            Ui.Open(main, "发卡中心");
             frmSendCard s = Assert.IsType<frmSendCard>(main.MdiChildren.Single());
             Ui.Find<TabControl>(s, t => true).SelectedIndex = tab;
             return s;
@@ -224,7 +219,7 @@ namespace Tests
             Basics(0);
             TestDb.Exec("insert into mCode (CodeType, CodeCode, CodeName) values ('pfltype', '00', '个人'), ('pflClass', 'V2', '银卡')");
             TestDb.Exec("insert into mOutlet (OutletID, OutletName) values (1, '中餐厅')");
-            Assert.Equal("新增成功！", Dialogs(() => Open("会员级别"), f =>
+            Assert.Equal("新增成功！", Dialogs(() => Ui.Open(main, "会员级别"), f =>
             {
                 Pick(f, "txtClassType", "00");
                 Pick(f, "txtClassCode", "V2");
@@ -235,7 +230,7 @@ namespace Tests
             }).Single());
             Assert.Equal("银卡", TestDb.Query("select ClassName from mClass where ClassType = '00' and ClassCode = 'V2' and ClassLevel = 2").Rows[0][0]);
 
-            Assert.Equal("新增成功！", Dialogs(() => Open("优惠条款"), f =>
+            Assert.Equal("新增成功！", Dialogs(() => Ui.Open(main, "优惠条款"), f =>
             {
                 Pick(f, "txtClassType", "00");
                 Pick(f, "txtClassCode", "V2");

@@ -48,7 +48,7 @@ namespace Tests
             MainForm main = new MainForm();
             main.Show();
             string room = null, guest = null;
-            Ui.Run(() => ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "留言信息")).PerformClick(), DialogResult.OK,
+            Ui.Run(() => Ui.Open(main, "留言信息"), DialogResult.OK,
                 f => f.BeginInvoke((Action)delegate
                 {
                     if (f is frmSelRoom)

@@ -69,7 +69,7 @@ namespace Tests
             main.Show();
             try
             {
-                return Ui.Run(() => ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "制卡")).PerformClick(), DialogResult.OK, f => f.BeginInvoke((Action)delegate
+                return Ui.Run(() => Ui.Open(main, "制卡"), DialogResult.OK, f => f.BeginInvoke((Action)delegate
                 {
                     if (f is frmMarkCard)
                     {

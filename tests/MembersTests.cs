@@ -166,7 +166,7 @@ namespace Tests
             Hotel.MainForm main = new Hotel.MainForm();
             main.Show();
             FrmChangeCard change = null;
-            Run(() => ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "更换会员卡")).PerformClick(), d =>
+            Run(() => Ui.Open(main, "更换会员卡"), d =>
             {
                 if (d is frmReadCard)
                     Press(d, "读卡");

@@ -56,7 +56,7 @@ namespace Tests
             Account(2, "李四", "C002", "P");
             MainForm main = new MainForm();
             main.Show();
-            ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "积分帐户")).PerformClick();
+            Ui.Open(main, "积分帐户");
             frmPAcc s = Assert.IsType<frmPAcc>(main.MdiChildren.Single());
             Assert.Equal(new[] { "张三", "李四" }, Column(s, "ProfileName"));
             Assert.Equal("冻结", Row(s, "ProfileName", "李四")["StateName"]);
@@ -236,7 +236,7 @@ namespace Tests
             Program.LoadServerData();
             MainForm main = new MainForm();
             main.Show();
-            var shown = Edit(() => ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "帐单明细")).PerformClick(), d =>
+            var shown = Edit(() => Ui.Open(main, "帐单明细"), d =>
             {
                 Ui.Find<ComboBox>(d, c => c.Name == "cmbItemCode").SelectedValue = "K1";
                 Ui.Find<ComboBox>(d, c => c.Name == "cmbClerk").SelectedValue = "01";

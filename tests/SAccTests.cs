@@ -56,7 +56,7 @@ namespace Tests
             Open().Close();
             MainForm main = new MainForm();
             main.Show();
-            ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "储值帐户")).PerformClick();
+            Ui.Open(main, "储值帐户");
             frmSacc s = Assert.IsType<frmSacc>(main.MdiChildren.Single());
             Assert.Equal(new[] { "充值成功！" }, Tool(s, "btnDeposit", d => Set(d, "txtAmount", "100")));
             Assert.Equal(new[] { "消费成功！" }, Tool(s, "btnConsunm", d => Set(d, "txtAmount", "30")));

@@ -44,8 +44,7 @@ namespace Tests
             MainForm main = new MainForm();
             main.Show();
             Exception failed = null;
-            IButtonControl btn = Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == button);
-            List<string> messages = Ui.Run(() => btn.PerformClick(), DialogResult.OK, f => f.BeginInvoke((Action)delegate
+            List<string> messages = Ui.Run(() => Ui.Open(main, button), DialogResult.OK, f => f.BeginInvoke((Action)delegate
             {
                 try
                 {

@@ -32,7 +32,7 @@ namespace Tests
             {
                 MainForm main = new MainForm();
                 main.Show();
-                ((IButtonControl)Ui.Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == "电话计费")).PerformClick();
+                Ui.Open(main, "电话计费");
                 Form tel = main.MdiChildren[0];
                 List<string> shown = Ui.Run(() => Ui.Click(tel, "设置"), DialogResult.OK, dlg => dlg.BeginInvoke((Action)delegate
                 {

@@ -51,6 +51,14 @@ namespace Tests
             ((IButtonControl)Find<ButtonBase>(parent, b => b.Text.Replace("(&", "(").StartsWith(text))).PerformClick();
         }
 
+        /// <summary>
+        /// Presses the main window's toolbar button labelled text.
+        /// </summary>
+        public static void Open(Control main, string text)
+        {
+            ((IButtonControl)Find<SomeControls.MyToolBarButton>(main, b => b.ModelText == text)).PerformClick();
+        }
+
         public static T Find<T>(Control parent, System.Func<T, bool> match) where T : Control
         {
             foreach (Control c in parent.Controls)

@@ -1,6 +1,6 @@
 namespace ScanModule.Config
 {
-    using BaseTools.Controls;
+    using BaseTools.UI;
     using System;
     using System.Drawing;
     using System.Windows.Forms;
@@ -9,10 +9,8 @@ namespace ScanModule.Config
     /// <summary>
     /// 扫描仪设置对话框:显示ScanConfig.ini [BELRIVAN]中的各项,确定时写回
     /// </summary>
-    public class ConfigDlg : Form
+    public class ConfigDlg : FormBase
     {
-        public MyButton btnCancel = new MyButton();
-        public MyButton btnStart = new MyButton();
         private string[] keys;
         private TextBox[] boxes;
 
@@ -28,24 +26,12 @@ namespace ScanModule.Config
                 this.boxes[i].Text = helper.ReadValue(ScanBase.iniSection, keys[i]);
                 base.Controls.Add(this.boxes[i]);
             }
-            int top = 20 + keys.Length * 35;
-            this.btnStart.Text = "确定(&O)";
-            this.btnStart.Location = new Point(224, top);
-            this.btnStart.Size = new Size(75, 28);
-            this.btnStart.Click += new EventHandler(this.btnStart_Click);
-            this.btnCancel.Text = "取消(&C)";
-            this.btnCancel.Location = new Point(305, top);
-            this.btnCancel.Size = new Size(75, 28);
-            this.btnCancel.Click += delegate { base.Close(); };
-            base.Controls.Add(this.btnStart);
-            base.Controls.Add(this.btnCancel);
-            base.ClientSize = new Size(400, top + 45);
+            base.ClientSize = new Size(400, 20 + keys.Length * 35 + 45);
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
             base.MaximizeBox = false;
             base.MinimizeBox = false;
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = title;
+            AddOkCancel(this.btnStart_Click);
         }
 
         private void btnStart_Click(object sender, EventArgs e)

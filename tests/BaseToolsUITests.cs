@@ -39,6 +39,10 @@ namespace Tests
             }
             using (new frmCondition("R002"))
                 Assert.Null(frmCondition.lcondition);
+            TestDb.Exec("insert into bReport (HotelID, Code) values ('0001','R1')");
+            using (new frmCondition("bHotel;delete from bReport;--"))
+                Assert.Null(frmCondition.lcondition);
+            Assert.Equal(1, TestDb.Query("select * from bReport").Rows.Count);
         }
 
         [Fact]

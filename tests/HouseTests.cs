@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BaseTools.Controls;
 using FRTClient.FRT;
@@ -107,6 +108,15 @@ namespace Tests
             Assert.Equal(new DateTime(2026, 1, 2, 9, 0, 0), Convert.ToDateTime(m["SendDate"]));
         }
 
+        /// <summary>
+        /// A click on the header of the column col, as the user sorts by it.
+        /// </summary>
+        static void HeaderClick(DataGridView g, string col)
+        {
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[]
+                { new DataGridViewCellMouseEventArgs(g.Columns[col].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+        }
+
         [Fact]
         public void PickAccount_returns_the_chosen_account_or_null_when_cancelled()
         {
@@ -114,14 +124,20 @@ namespace Tests
             MainForm main = new MainForm();
             main.Show();
             string picked = null, cancelled = "";
+            List<object> sorted = null;
             Ui.Run(() => picked = main.PickAccount(), DialogResult.OK, f => f.BeginInvoke((Action)delegate
             {
+                DataGridView g = Ui.Find<DataGridView>(f, c => c.Name == "dgvgrest");
+                HeaderClick(g, "Colrmno");
+                HeaderClick(g, "Colrmno");
+                sorted = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Colrmno"].Value).ToList();
                 Pick(f, "dgvgrest", "Colrmno", "101");
                 Ui.Click(f, "确定");
             }));
             Ui.Run(() => cancelled = main.PickAccount(), DialogResult.OK, f => f.BeginInvoke((Action)(() => Ui.Click(f, "取消"))));
             main.Close();
             Assert.Equal("1", picked);
+            Assert.Equal(new object[] { "102", "101" }, sorted);
             Assert.Null(cancelled);
         }
 

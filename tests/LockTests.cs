@@ -109,6 +109,16 @@ namespace Tests
         }
 
         [Fact]
+        public void MarkCard_with_a_lock_type_that_has_no_driver_says_so_and_goes_on()
+        {
+            TestDb.Use();
+            UseLock("BiDaMF1S50");
+            TestDb.Exec("insert into bRoomData (HotelID, Code, LockNo) values ('0001', '8101', '020101')");
+            Assert.Contains("门锁接口异常！", MakeCardForRoom());
+            Assert.Equal(0, TestDb.Query("select * from cCardLog").Rows.Count);
+        }
+
+        [Fact]
         public void MarkCard_with_room_serials_takes_and_advances_the_rooms_serial()
         {
             TestDb.Use();

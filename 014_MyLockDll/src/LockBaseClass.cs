@@ -81,6 +81,7 @@ namespace MyLockDll
                 // "MakeCard" resolves to MyLockDll.LockKind.MakeCard, and the type needs a public
                 // constructor taking a single LockData.
                 Type cardType = asm.GetType("MyLockDll.LockKind." + type);
+                if (cardType == null) return null;
                 Object obj = Activator.CreateInstance(cardType, _parm);
                 if (obj != null)
                     return ((LockBaseClass)obj);
@@ -93,7 +94,7 @@ namespace MyLockDll
                 // keep the real cause, such as a missing settings file or a bad value.
                 throw new Exception(ex.Message + (ex.InnerException != null ? ex.InnerException.Message : ""));
             }
-            // This is reached only when CreateInstance returns null without throwing.
+            // This is reached when the type has no driver class, or CreateInstance returns null without throwing.
             return null;
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FRTClient.FRT;
 
@@ -76,6 +77,7 @@ namespace BaseTools.UI
                     " and HotelID='" + SysLib.SysVar.HotelID.Replace("'", "''") + "' and Code='" + (code ?? "").Replace("'", "''") + "' order by SeqID");
                 if (dt.Rows.Count > 0)
                     return dt.Rows.Cast<DataRow>().Select(r => new Condition { sCode = r["sCode"].ToString(), ParamType = (ParamType)Convert.ToInt32(r["ParamType"]), op = "=", sValue = "" }).ToList();
+                if (!Regex.IsMatch(code ?? "", "^[A-Za-z0-9_]+$")) return null; // 只有纯表名才作为表名
                 dt = FRTSysSoap.GetSoap(SysLib.SysVar.FRTIP).SelectCodeInfo(FRTSysSoap.GetHeader(), code, "*", " and 1=0");
             }
             catch (Exception)

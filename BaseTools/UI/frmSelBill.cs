@@ -25,8 +25,8 @@ namespace BaseTools.UI
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             dgv = AddPicker(Choose);
             dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "AccID", HeaderText = "帐号" });
-            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "RMNo", HeaderText = "房号" });
-            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "GstName", HeaderText = "客人姓名", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "rmno", HeaderText = "房号" });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "gstname", HeaderText = "客人姓名", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
             dgv.DataSource = FRTHouseSoap.GetSoap(SysVar.FRTIP).SelectOpenAccID(FRTHouseSoap.GetHeader(), SysVar.HotelID, "");
         }
 

@@ -10,11 +10,11 @@ namespace FRTClient.FRTHouse
         }
 
         /// <summary>
-        /// The hotel's open (not settled) guest accounts; where is "" or begins with " and ".
+        /// The hotel's open (not settled) guest accounts, named as the pickers bind them; where is "" or begins with " and ".
         /// </summary>
         public DataTable SelectOpenAccID(SoapHeader h, string HotelID, string where)
         {
-            return Db.Select("select AccID, RMNo, GstName, RmRate, PayMthd, ArrDate, DepDate, Remarks from fAccount"
+            return Db.Select("select AccID, RMNo as rmno, GstName as gstname, RmRate as rmrate, PayMthd as paymthd, ArrDate as arrdate, DepDate as depdate, Remarks as remarks from fAccount"
                 + " where HotelID=@p0 and Settled=0" + where + " order by RMNo", HotelID);
         }
     }

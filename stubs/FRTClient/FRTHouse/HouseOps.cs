@@ -9,11 +9,11 @@ namespace FRTClient.FRTHouse
     public partial class FRTHouseSoapClient
     {
         /// <summary>
-        /// The folios (bills) of the account AccID.
+        /// The folios (bills) of the account AccID, named as the picker binds them.
         /// </summary>
         public DataTable SelectFolio(SoapHeader h, string HotelID, string AccID)
         {
-            return Db.Select("select FolioID, AccID, FolioCode, FolioName, PayMthd, FolioStatus, CreditLmt, Remarks from fFolio"
+            return Db.Select("select FolioID as folioid, AccID as accid, FolioCode as foliocode, FolioName as folioname, PayMthd as paymthd, FolioStatus, CreditLmt as creditlmt, Remarks as remarks from fFolio"
                 + " where HotelID=@p0 and AccID=@p1 order by FolioID", HotelID, AccID);
         }
 

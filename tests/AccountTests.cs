@@ -133,14 +133,17 @@ namespace Tests
         [Fact]
         public void A_scanned_code_adds_its_item_once_per_scan_and_an_unknown_code_adds_nothing()
         {
-            using (frmInConsume f = Open(Setup()))
+            string acc = Setup();
+            TestDb.Exec("insert into bConsumeItem (HotelID, ItemID, CName, ConsTypeID, Price, ManualRetail, ValidFlag) values (@p0, 'C02', '咖啡', '01', 9, 1, 1)", SysVar.HotelID);
+            using (frmInConsume f = Open(acc))
             {
                 Scan(f, "999");
                 Assert.Empty(Lines(f));
                 Scan(f, "101");
                 Scan(f, "101");
-                Assert.Equal(new[] { "可乐 2 5.00 10.00 False" }, Lines(f));
-                Assert.Equal("10.00", Get(f, "txtAmount"));
+                Scan(f, "C02"); // the keys type "c02"
+                Assert.Equal(new[] { "可乐 2 5.00 10.00 False", "咖啡 1 9.00 9.00 False" }, Lines(f));
+                Assert.Equal("19.00", Get(f, "txtAmount"));
                 Assert.Equal("", Get(f, "txtSearch"));
             }
         }

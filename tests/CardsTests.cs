@@ -234,7 +234,7 @@ namespace Tests
             {
                 Pick(f, "txtClassType", "00");
                 Pick(f, "txtClassCode", "V2");
-                Pick(f, "txtOutletID", 1L);
+                Ui.Pick(Ui.Find<ComboBox>(f, c => c.Name == "txtOutletID"));
                 Set(f, "txtPRuleName", "银卡九折");
                 Ui.Find<ComboBox>(f, c => c.Name == "txtPRType").SelectedIndex = 5;
                 Set(f, "txtPRDisc", "0.9");

@@ -59,6 +59,7 @@ namespace Tests
         {
             TestDb.Use();
             TestDb.Exec("insert into bRateCode (HotelID, Code, CName) values ('0001', 'RACK', '门市价')");
+            TestDb.Exec("insert into PB_Member_Typ (HotelID, COD, NAM, JoinJF, JoinZK, Mode, TZLmit, AllowCash) values ('0001', 'AAA', '普通卡', 0, 0, 0, 0, 0)");
             using (FrmCardTypStp s = new FrmCardTypStp())
             {
                 s.Show();
@@ -85,9 +86,9 @@ namespace Tests
                 Assert.Equal("金卡", r["NAM"]);
                 Assert.True(Convert.ToBoolean(r["AllowCash"]));
 
-                SelectType(s, "VIP");
+                Assert.Equal("AAA", Grid(s).SelectedRows[0].Cells["Cod"].Value); // the reload highlights the first row
                 Assert.Equal(new[] { "确定要删除当前选中的会员类型吗？", "删除成功！" }, Run(() => Press(s, "删除")));
-                Assert.Null(Row(s, "COD", "VIP"));
+                Assert.Equal(new[] { "VIP" }, Column(s, "COD"));
             }
         }
 
@@ -108,7 +109,7 @@ namespace Tests
         {
             TestDb.Use();
             TestDb.Exec("insert into PB_Member (HotelID, MID, Nam, Mob, KYJF) values ('0001', 'M001', '张三', '13800000000', 500)");
-            TestDb.Exec("insert into PB_Member_DHGZ (HotelID, COD, NAM, NeedJF, MaxNum) values ('0001', 'G01', '毛巾', 200, -1)");
+            TestDb.Exec("insert into PB_Member_DHGZ (HotelID, COD, NAM, NeedJF, MaxNum) values ('0001', 'G01', '毛巾', 200, -1), ('0001', 'G02', '浴袍', 400, 5)");
             using (FrmDHJF f = new FrmDHJF("M001"))
             {
                 f.Show();
@@ -120,6 +121,9 @@ namespace Tests
 
                 Set(f, "txtJF", "400");
                 Assert.Equal(new[] { "当前会员的可用积分只有【300】,不够兑换所选数量的项目" }, Run(() => Press(f, "确定兑换")));
+                Get<ComboBox>(f, "combItem").SelectedValue = "G02"; // limited to 5, needs 400
+                Assert.Equal(new[] { "当前会员的可用积分只有【300】,不够兑换所选数量的项目" }, Run(() => Press(f, "确定兑换")));
+                Assert.Equal(300m, FRTClient.FRT.FRTMemberSoap.GetSoap("").GetKYJF(null, "0001", "M001"));
             }
             using (FrmMemberLog log = new FrmMemberLog())
             {

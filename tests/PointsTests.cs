@@ -119,7 +119,7 @@ namespace Tests
                 f.Show();
                 Edit(() => Ui.Click(f, "新增"), d =>
                 {
-                    Ui.Find<ComboBox>(d, c => c.Name == "cmbOutlet").SelectedValue = 1L;
+                    Ui.Find<ComboBox>(d, c => c.Name == "cmbOutlet").SelectedValue = 1;
                     Ui.Find<ComboBox>(d, c => c.Name == "cmbItem").SelectedValue = "K1";
                     Set(d, "txtPTPoint", "50");
                 });
@@ -199,7 +199,7 @@ namespace Tests
             using (frmGInv f = new frmGInv(SysVar.TStat.Add, 7))
             {
                 f.Show();
-                Ui.Find<ComboBox>(f, c => c.Name == "txtOutletID").SelectedValue = 1L;
+                Ui.Pick(Ui.Find<ComboBox>(f, c => c.Name == "txtOutletID"));
                 Ui.Find<ComboBox>(f, c => c.Name == "txtItemCode").SelectedValue = "K1";
                 Set(f, "txtGIName", "果盘");
                 Set(f, "txtGIAmount", "3");

@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Police_reader_fills_the_dialog_from_its_text_file_and_photo()
+        public void Police_reader_fills_the_dialog_from_its_text_file_and_photo_and_reports_a_truncated_file()
         {
             string txt = Path.Combine(Path.GetDirectoryName(Photo("photo.jpg")), "guest.txt");
             File.WriteAllLines(txt, new[] { "姓名:李四", "性别:女", "民族:回", "出生日期:1990-03-04", "住址:广州市", "证件号码:440101199003040022" }, Encoding.Default);
@@ -119,6 +119,8 @@ namespace Tests
             Assert.Equal(new DateTime(1990, 3, 4), info.Birthday);
             Assert.Equal("440101199003040022", info.CardNo);
             Assert.NotNull(info.HeadImg);
+            File.WriteAllLines(txt, new[] { "姓名:李四" }, Encoding.Default);
+            Assert.Equal(new[] { "扫描识别一代证失败！" }, Scan("公安读卡", f => { }));
         }
     }
 }

@@ -52,6 +52,15 @@ namespace Tests
         }
 
         /// <summary>
+        /// Clicks the box, which opens its code picker (frmGetCode), and takes the picker's first code with 确定.
+        /// </summary>
+        public static void Pick(Control box)
+        {
+            box.BeginInvoke((Action)(() => Click(Application.OpenForms.OfType<BaseTools.UI.frmGetCode>().Single(), "确定")));
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
         /// Presses the main window's toolbar button labelled text.
         /// </summary>
         public static void Open(Control main, string text)

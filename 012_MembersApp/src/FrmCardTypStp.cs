@@ -170,9 +170,7 @@ namespace MembersApp
         /// <param name="e"></param>
         private void hButton3_Click(object sender, EventArgs e)
         {
-            // CurrentIndex survives a reload, so it is checked against the current row count
-            // before indexing Rows. -1 means no row has been picked yet.
-            if (this.CurrentIndex < 0 || this.CurrentIndex >= this.dgvReFolos.Rows.Count)
+            if (this.dgvReFolos.SelectedRows.Count <= 0)
             {
                 HotelMessageBox.Show("请选择要删除的会员类型！ ", "提示",
                       MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -183,7 +181,7 @@ namespace MembersApp
             {
                 FRTClient.FRTMember.FRTMemberSoapClient client = FRTMemberSoap.GetSoap(SysVar.FRTIP);
                 int id = client.DelCardTyp(FRTMemberSoap.GetHeader(),
-                    SysVar.HotelID, this.dgvReFolos.Rows[CurrentIndex].Cells["Cod"].Value.ToString().Trim());
+                    SysVar.HotelID, this.dgvReFolos.SelectedRows[0].Cells["Cod"].Value.ToString().Trim());
                 HotelMessageBox.Show(CardTyp.GetErrstr(PubEnumForMember.OperaterTyp.Del , id));
                 // A return value of 0 is treated as success and reloads the list. Any other value
                 // only shows its message.

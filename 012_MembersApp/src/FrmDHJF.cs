@@ -115,8 +115,8 @@ namespace MembersApp
                     }
                     else//限制兑换数量
                     {
-                        // In this branch only the remaining quantity is compared. For example,
-                        // KHNum 3 and a requested 5 is refused, while 3 and 3 passes.
+                        // The remaining quantity is compared first, then the points as above. For
+                        // example, KHNum 3 and a requested 5 is refused, while 3 and 3 passes.
                         decimal cankecishu=Convert.ToDecimal( dt.Rows[0]["KHNum"]);
                         if (cankecishu < NnmSL.Value)
                         {
@@ -125,6 +125,12 @@ namespace MembersApp
                         }
                         else
                         {
+                            decimal keyongjifen = _FRT.GetKYJF(FRTMemberSoap.GetHeader(), SysVar.HotelID,mid);
+                            if (Convert.ToDecimal(txtJF.Text) > keyongjifen)
+                            {
+                                errmsg = "当前会员的可用积分只有【" + keyongjifen.ToString() + "】,不够兑换所选数量的项目";
+                                return false;//如果需要的积分超过了自己持有的积分，那么无法兑换
+                            }
                             return true;    
                         }
                         

@@ -57,12 +57,16 @@ namespace FRTClient
             {
                 DataTable dt = new DataTable();
                 dt.Load(rd);
-                foreach (DataColumn c in dt.Columns)
+                // SQLite's integers come as Int64; the service's int columns arrive as Int32
+                DataTable typed = dt.Clone();
+                foreach (DataColumn c in typed.Columns)
                 {
                     c.ReadOnly = false;
                     c.MaxLength = -1;
+                    if (c.DataType == typeof(long)) c.DataType = typeof(int);
                 }
-                return dt;
+                typed.Load(dt.CreateDataReader());
+                return typed;
             }
         }
 

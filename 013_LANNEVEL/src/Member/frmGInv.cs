@@ -292,13 +292,13 @@ namespace LANNEVEL.Member
 
         private void txtOutletID_Click(object sender, EventArgs e)
         {
-            // Picking a code in the lookup dialog sets SelectedValue. A code that is not in the
-            // bound list leaves nothing selected.
+            // Picking a code in the lookup dialog sets SelectedValue, converted to int to match the
+            // bound OutletID values (as in frmPRuleEdit).
             using (BaseTools.UI.frmGetCode f = new BaseTools.UI.frmGetCode("OutletID"))
             {
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    this.txtOutletID.SelectedValue = f.sCode;
+                    this.txtOutletID.SelectedValue = Convert.ToInt32(f.sCode);
                 }
             }
         }

@@ -68,7 +68,7 @@ namespace ScanModule.Win
                 bool er = scan.ScanCard(CardType.TCard.firstCard);;
                 if (!er)
                 {
-                    MessageBox.Show(scan.LastError);
+                    MessageBox.Show(string.IsNullOrEmpty(scan.LastError) ? "扫描识别一代证失败！" : scan.LastError);
                     return;
                 }
                 SetControls(CardType.TCard.firstCard);

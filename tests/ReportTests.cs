@@ -94,7 +94,7 @@ namespace Tests
         {
             TestDb.Use();
             SysVar.sysinfo.UserName = "收银员甲";
-            TestDb.Exec("insert into bReportFun (FunName, SqlText) values ('Recharge', 'select @p0 as SAID, @p1 as ProfileID, ''张三'' as ProfileName, 100 as Amount, 250 as SABalance')");
+            TestDb.Exec("insert into mSacc (SAID, SABalance) values (5, 250); insert into mProfile (ProfileID, ProfileName) values (7, '张三'); insert into mSTrans (SAID, STType, STAmount) values (5, 1, 100)");
             using (frmFuntionRpt frm = new frmFuntionRpt("Recharge", null, null, 5, 7))
             {
                 string text = Shown(frm);

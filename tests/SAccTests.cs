@@ -65,16 +65,18 @@ namespace Tests
             List<string> types = null;
             Ui.Run(() => Tool(s, "btnSAccDet"), DialogResult.OK, f => f.BeginInvoke((Action)delegate { types = Column(f, "STTypeName"); f.Close(); }));
             Assert.Equal(new[] { "充值", "消费", "取款" }, types);
-            TestDb.Exec("insert into bReportFun (FunName, SqlText) values ('Recharge', 'select SAID, STAmount Amount, STNewBalance SABalance from mSTrans where SAID = @p0 and STType = 1')");
+            Tool(s, "btnDeposit", d => Set(d, "txtAmount", "5"));
             string receipt = null;
+            bool inside = false;
             Ui.Run(() => Tool(s, "btnRePrint"), DialogResult.OK, f => f.BeginInvoke((Action)delegate
             {
                 receipt = Ui.Find<TextBox>(Ui.Find<FastReport.Preview.PreviewControl>(f, p => true), t => true).Text;
-                f.Close();
+                inside = Ui.Find<ButtonBase>(f, b => b.Text == "退出(&Q)").Right <= f.ClientSize.Width;
+                Ui.Click(f, "退出");
             }));
-            Assert.Contains("储值账号:1", receipt);
-            Assert.Contains("充值金额:100", receipt);
-            Assert.Equal(new[] { "1|100|0|100|01|", "2|30|100|70||中餐厅", "3|20|70|50||" }, TestDb.Query("select * from mSTrans order by STID").Rows.Cast<DataRow>()
+            Assert.True(inside);
+            Assert.Contains("会员:张三|储值账号:1|充值金额:5|余额:55", string.Join("|", receipt.Split('\n').Select(l => l.Trim())));
+            Assert.Equal(new[] { "1|100|0|100|01|", "2|30|100|70||中餐厅", "3|20|70|50||", "1|5|50|55|01|" }, TestDb.Query("select * from mSTrans order by STID").Rows.Cast<DataRow>()
                 .Select(r => string.Join("|", r["STType"], Convert.ToDouble(r["STAmount"]), Convert.ToDouble(r["STOldBalance"]),
                     Convert.ToDouble(r["STNewBalance"]), r["STPay"], r["STOutlet"])));
             main.Close();

@@ -33,7 +33,7 @@ namespace ReportModule
             this.btnClose = new MyButton();
             Panel panel1 = new Panel();
             panel1.Dock = DockStyle.Bottom;
-            panel1.Height = 42;
+            panel1.Size = new Size(490, 42);
             this.btnPrint.Text = "打印(&P)";
             this.btnPrint.KeyValue = Keys.P;
             this.btnPrint.Location = new Point(12, 6);

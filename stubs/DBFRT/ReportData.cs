@@ -1,8 +1,9 @@
 // Stand-in for the server's report data (DBFRT.BIL.ReportData), which ReportModule.Report.ExecFuntion calls by
-// reflection: each method runs the report data function of its name on the FRTClient stand-in's database.
+// reflection: each method computes its report's rows on the FRTClient stand-in's database.
+using System;
 using System.Data;
-using FRTClient.FRT;
-using SysLib;
+using System.Windows.Forms;
+using FRTClient;
 
 namespace DBFRT.BIL
 {
@@ -13,9 +14,16 @@ namespace DBFRT.BIL
         /// </summary>
         public static DataTable Recharge(string SAID, string ProfileID)
         {
-            string msg;
-            DataSet ds = FRTReportSoap.GetSoap(SysVar.FRTIP).FRTReportData(FRTReportSoap.GetHeader(), SysVar.HotelID, 2, "Recharge", SAID + "^" + ProfileID, out msg);
-            return ds == null ? null : ds.Tables[0];
+            try
+            {
+                return Db.Select("select p.ProfileName, t.SAID, t.STAmount Amount, a.SABalance from mSTrans t join mSacc a on a.SAID = t.SAID, mProfile p"
+                    + " where t.SAID = @p0 and t.STType = 1 and p.ProfileID = @p1 order by t.STID desc limit 1", SAID, ProfileID);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return null;
+            }
         }
     }
 }

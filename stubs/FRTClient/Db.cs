@@ -8,6 +8,8 @@ using System.Linq;
 using System.Reflection;
 using Mono.Data.Sqlite;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DBFRT")]
+
 namespace FRTClient
 {
     internal static class Db

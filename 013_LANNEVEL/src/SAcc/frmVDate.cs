@@ -22,7 +22,7 @@ namespace LANNEVEL.SAcc
         {
             DateTime d;
             DialogLayout.Dialog(this, "修改有效期", 320, 90);
-            dtpVDate = DialogLayout.Field(this, "有效日期：", "dtpVDate", new DateTimePicker { Value = DateTime.TryParse(date, out d) ? d : DateTime.Today }, 0);
+            dtpVDate = DialogLayout.Field(this, "有效日期：", "dtpVDate", new DateTimePicker { Format = DateTimePickerFormat.Short, Value = DateTime.TryParse(date, out d) ? d : DateTime.Today }, 0);
             DialogLayout.Button(this, "btnOK", "确定", 110, 45, btnOK_Click);
             DialogLayout.Button(this, "btnCancel", "取消", 210, 45, delegate { this.Close(); });
         }

@@ -22,12 +22,15 @@ namespace Hotel
             this.Text = "酒店前台管理系统";
             this.StartPosition = FormStartPosition.Manual;
             this.Bounds = Screen.PrimaryScreen.WorkingArea;
-            this.Padding = new Padding(3, 30, 3, 5);
+            this.Padding = new Padding(1, 30, 1, 5); // MdiClient连边框宽ClientSize.Width-2,容下CWindow的Width-6窗体
             this.IsMdiContainer = true;
             this.CloseEvent += delegate { this.Close(); };
             toolBar = new FlowLayoutPanel();
             toolBar.Dock = DockStyle.Top;
-            toolBar.AutoSize = true;
+            // 一行按钮,多出的横向滚动:CWindow打开的窗体按一行工具栏留出高度
+            toolBar.WrapContents = false;
+            toolBar.AutoScroll = true;
+            toolBar.Height = 60 + SystemInformation.HorizontalScrollBarHeight;
             toolBar.BackColor = Color.FromArgb(240, 255, 255);
             this.Controls.Add(toolBar);
             // 子窗体显示在MdiClient中,内容面板不用
@@ -74,19 +77,37 @@ namespace Hotel
             AddButton("会员卡类型", "MembersApp", "MembersApp.FrmCardTypStp", "");
             AddButton("积分兑换", () => { string mid = Ask("会员卡号"); if (mid != null) ShowChild(new MembersApp.FrmDHJF(mid)); });
             AddButton("会员拍照", () => { using (Form f = new MembersApp.FrmCamara()) f.ShowDialog(this); });
-            AddButton("输入原因", () => { string c = Ask("原因名称"); if (c != null) using (Form f = new MembersApp.FrmResons(c)) f.ShowDialog(this); });
-            AddButton("更换会员卡", () => { using (Form f = new MembersApp.FrmChangeCard()) f.ShowDialog(this); });
+            AddButton("输入原因", () =>
+            {
+                string c = Ask("原因名称");
+                if (c != null)
+                    using (MembersApp.FrmResons f = new MembersApp.FrmResons(c))
+                        if (f.ShowDialog(this) == DialogResult.OK) MessageBox.Show(this, c + ":" + f.Reson, "输入原因");
+            });
+            AddButton("更换会员卡", () =>
+            {
+                using (MembersApp.FrmChangeCard f = new MembersApp.FrmChangeCard())
+                    if (f.ShowDialog(this) == DialogResult.OK) MessageBox.Show(this, "卡号:" + f.CID + "  卡面号:" + f.CNO, "更换会员卡");
+            });
             AddButton("会员日志", "MembersApp", "MembersApp.FrmMemberLog", "");
-            AddButton("设置会员密码", () => { using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.Add, "")) f.ShowDialog(this); });
-            AddButton("修改会员密码", () => { string p = Ask("原密码"); if (p != null) using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.Edt, p)) f.ShowDialog(this); });
-            AddButton("验证会员密码", () => { string p = Ask("会员密码"); if (p != null) using (Form f = new MembersApp.FrmMemberPswd(PubEnumForMember.OperaterTyp.View, p)) f.ShowDialog(this); });
+            AddButton("设置会员密码", () => MemberPassword(PubEnumForMember.OperaterTyp.Add, "", "密码已设置"));
+            AddButton("修改会员密码", () => { string p = Ask("原密码"); if (p != null) MemberPassword(PubEnumForMember.OperaterTyp.Edt, p, "密码已修改"); });
+            AddButton("验证会员密码", () => { string p = Ask("会员密码"); if (p != null) MemberPassword(PubEnumForMember.OperaterTyp.View, p, "密码验证通过"); });
             AddButton("制卡", () => { string rm = Ask("房号"); if (rm != null) using (Form f = new LockModule.frmMarkCard(rm)) f.ShowDialog(this); });
             AddButton("帐单制卡", () => { string acc = PickAccount(); if (acc != null) using (Form f = new LockModule.frmMarkCard(new LockModule.frmMarkCard.CardBill { AccID = acc, RmNo = "" }, true)) f.ShowDialog(this); });
-            AddButton("报表管理", () => { string code = Ask("报表代码"); if (code != null) ShowChild(new ReportModule.frmRptCross(code)); });
-            AddButton("会员报表", () => { string code = Ask("报表代码"); if (code != null) ShowChild(new MembersApp.frmRptCross(code)); });
+            AddButton("门锁设置", () =>
+            {
+                MyLockDll.LockBaseClass iLock = MyLockDll.LockBaseClass.CreateMyLockDll(LockModule.Lock.GetLockType(), new MyLockDll.LockData());
+                if (iLock == null)
+                    MessageBox.Show(this, "门锁接口异常！", "提示");
+                else
+                    iLock.ShowConfig();
+            });
+            AddButton("报表管理", () => { string code = AskReport(); if (code != null) ShowChild(new ReportModule.frmRptCross(code)); });
+            AddButton("会员报表", () => { string code = AskReport(); if (code != null) ShowChild(new MembersApp.frmRptCross(code)); });
             AddButton("帐单预览", () =>
             {
-                string code = Ask("报表代码");
+                string code = AskReport();
                 if (code == null) return;
                 using (BaseTools.UI.frmCondition frm = new BaseTools.UI.frmCondition(code))
                     if (BaseTools.UI.frmCondition.lcondition != null && frm.ShowDialog(this) != DialogResult.OK) return;
@@ -112,7 +133,8 @@ namespace Hotel
             btn.ClassLibrary = classLibrary;
             btn.FormName = formName;
             btn.Parms = parms;
-            btn.Size = new Size(80, 80);
+            btn.Size = new Size(80, 60);
+            btn.Margin = Padding.Empty;
             btn.Click += ToolBarButton_Click;
             toolBar.Controls.Add(btn);
             return btn;
@@ -163,6 +185,31 @@ namespace Hotel
         {
             using (frmSelRoom frm = new frmSelRoom("AccID", ""))
                 return frm.ShowDialog(this) == DialogResult.OK ? frm : null;
+        }
+
+        /// <summary>
+        /// 会员密码窗口,确定时显示done
+        /// </summary>
+        private void MemberPassword(PubEnumForMember.OperaterTyp ot, string sourcePswd, string done)
+        {
+            using (Form f = new MembersApp.FrmMemberPswd(ot, sourcePswd))
+                if (f.ShowDialog(this) == DialogResult.OK) MessageBox.Show(this, done, "会员密码");
+        }
+
+        /// <summary>
+        /// 输入报表代码并载入该报表的条件;没有该报表时提示并返回null
+        /// </summary>
+        private string AskReport()
+        {
+            string code = Ask("报表代码");
+            if (code == null) return null;
+            if (FRTClient.FRT.FRTReportSoap.GetSoap(SysLib.SysVar.FRTIP).GetReportPath(FRTClient.FRT.FRTReportSoap.GetHeader(), SysLib.SysVar.HotelID, code) == "")
+            {
+                MessageBox.Show(this, "报表不存在:" + code, "提示");
+                return null;
+            }
+            new BaseTools.UI.frmCondition(code).Dispose();
+            return code;
         }
 
         /// <summary>

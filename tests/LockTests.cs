@@ -49,13 +49,17 @@ namespace Tests
         [Theory]
         [InlineData("KAMAVALock", "COM3")]
         [InlineData("MakeCard", "3")]
-        public void Driver_settings_dialog_saves_the_port(string type, string port)
+        public void MainWindow_lock_settings_open_the_drivers_dialog_which_saves_the_port(string type, string port)
         {
-            List<string> shown = Ui.Run(() => LockBaseClass.CreateMyLockDll(type, new LockData()).ShowConfig(), DialogResult.OK, f => f.BeginInvoke((Action)delegate
+            UseLock(type);
+            MainForm main = new MainForm();
+            main.Show();
+            List<string> shown = Ui.Run(() => Ui.Open(main, "门锁设置"), DialogResult.OK, f => f.BeginInvoke((Action)delegate
             {
                 Set(f, "txtPort", port);
                 Ui.Click(f, "确定");
             }));
+            main.Close();
             Assert.Equal(new[] { "配置成功！" }, shown);
             Assert.Equal(port, new IniHelper(LockBaseClass.configpath).ReadValue(type, "Port"));
         }
@@ -77,10 +81,7 @@ namespace Tests
                         f.Close();
                     }
                     else
-                    {
-                        Ui.Find<TextBox>(f, t => true).Text = "8101";
-                        Ui.Click(f, "确定");
-                    }
+                        Ui.Answer(f, "8101");
                 }));
             }
             finally

@@ -25,7 +25,7 @@ namespace Tests
         static List<string> Run(Action action, Action<Form> dialog = null)
         {
             List<string> messages = new List<string>();
-            Ui.Run(action, DialogResult.Yes, f =>
+            List<string> shown = Ui.Run(action, DialogResult.Yes, f =>
             {
                 if (f is HotelMessageBox)
                 {
@@ -35,7 +35,24 @@ namespace Tests
                 else
                     f.BeginInvoke((Action)(() => dialog(f)));
             });
-            return messages;
+            return messages.Concat(shown).ToList();
+        }
+
+        /// <summary>
+        /// Presses the main window's button; its dialogs go to dialog as in Run.
+        /// </summary>
+        static List<string> FromMain(string button, Action<Form> dialog)
+        {
+            Hotel.MainForm main = new Hotel.MainForm();
+            main.Show();
+            try
+            {
+                return Run(() => Ui.Open(main, button), dialog);
+            }
+            finally
+            {
+                main.Close();
+            }
         }
 
         static void Press(Control parent, string text)
@@ -138,28 +155,31 @@ namespace Tests
         }
 
         [Fact]
-        public void FrmMemberPswd_sets_a_password_and_verifies_it()
+        public void MainWindow_sets_a_member_password_and_verifies_it()
         {
-            using (FrmMemberPswd f = new FrmMemberPswd(OperaterTyp.Add, ""))
+            string set = null;
+            Assert.Equal(new[] { "密码已设置" }, FromMain("设置会员密码", f =>
             {
-                f.Show();
                 Set(f, "txtOPswd1", "1234");
                 Set(f, "txtOPswd2", "1234");
                 Press(f, "确定");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-                Assert.Equal("1234", f.DestinationPassword);
-            }
-            using (FrmMemberPswd f = new FrmMemberPswd(OperaterTyp.View, "1234"))
+                set = ((FrmMemberPswd)f).DestinationPassword;
+            }));
+            Assert.Equal("1234", set);
+            Assert.Equal(new[] { "您输入的密码不对！请重新输入", "密码验证通过" }, FromMain("验证会员密码", f =>
             {
-                f.Show();
+                if (!(f is FrmMemberPswd))
+                {
+                    Ui.Answer(f, "1234");
+                    return;
+                }
                 Set(f, "txtOPswd1", "4321");
                 Set(f, "txtOPswd2", "4321");
-                Assert.Equal(new[] { "您输入的密码不对！请重新输入" }, Run(() => Press(f, "确定")));
+                Press(f, "确定");
                 Set(f, "txtOPswd1", "1234");
                 Set(f, "txtOPswd2", "1234");
                 Press(f, "确定");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-            }
+            }));
         }
 
         [Fact]
@@ -167,24 +187,16 @@ namespace Tests
         {
             Assert.True(CardBaseClass.CreateMyCardDll("MH", new CardData("1234ABCD")).WriteCard().Sucess);
             TestDb.Use();
-            Hotel.MainForm main = new Hotel.MainForm();
-            main.Show();
-            FrmChangeCard change = null;
-            Run(() => Ui.Open(main, "更换会员卡"), d =>
+            Assert.Equal(new[] { "卡号:1234ABCD  卡面号:1234ABCD" }, FromMain("更换会员卡", d =>
             {
                 if (d is frmReadCard)
                     Press(d, "读卡");
                 else
                 {
-                    change = (FrmChangeCard)d;
                     Press(d, "刷卡");
                     Press(d, "确定");
                 }
-            });
-            Assert.Equal(DialogResult.OK, change.DialogResult);
-            Assert.Equal("1234ABCD", change.CID);
-            Assert.Equal("1234ABCD", change.CNO);
-            main.Close();
+            }));
         }
 
         [Fact]
@@ -199,17 +211,19 @@ namespace Tests
         }
 
         [Fact]
-        public void FrmResons_returns_the_reason_and_refuses_a_blank_one()
+        public void MainWindow_shows_the_reason_entered_and_a_blank_one_is_refused()
         {
-            using (FrmResons f = new FrmResons("停用原因"))
+            Assert.Equal(new[] { "原因不能为空，请输入！", "停用原因:卡片遗失" }, FromMain("输入原因", f =>
             {
-                f.Show();
-                Assert.Equal(new[] { "原因不能为空，请输入！" }, Run(() => Press(f, "确定")));
+                if (!(f is FrmResons))
+                {
+                    Ui.Answer(f, "停用原因");
+                    return;
+                }
+                Press(f, "确定");
                 Set(f, "hTextBox1", " 卡片遗失 ");
                 Press(f, "确定");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-                Assert.Equal("卡片遗失", f.Reson);
-            }
+            }));
         }
     }
 }

@@ -66,6 +66,29 @@ namespace Tests
         }
 
         [Fact]
+        public void MainWindow_opens_each_report_with_its_own_conditions_and_refuses_an_unknown_code()
+        {
+            DefineArrivals("T05");
+            TestDb.Exec("insert into bReport (HotelID, Code, rpttype, DataWindow, paramcnt, funname, Type) select HotelID, 'T06', 0, DataWindow, 2, 'RptFrom', 1 from bReport");
+            TestDb.Exec("insert into bReportCond (HotelID, Code, SeqID, sCode) values (@p0, 'T06', 1, 'RMNo')", SysVar.HotelID);
+            TestDb.Exec("insert into bReportFun (FunName, SqlText) values ('RptFrom', 'select RMNo, GstName from fAccount where HotelID=@p0 and RMNo >= @p1 order by RMNo')");
+            Hotel.MainForm main = new Hotel.MainForm();
+            main.Show();
+            List<string> shown = new List<string>();
+            foreach (string code in new[] { "T05", "T06", "T07" })
+            {
+                shown.AddRange(Ui.Run(() => Ui.Open(main, "报表管理"), DialogResult.OK, f => f.BeginInvoke((Action)(() => Ui.Answer(f, code)))));
+                Application.DoEvents();
+                if (code == "T05")
+                    frmCondition.SetValue("BDate", "2024-05-02", "="); // as 查询 leaves it
+            }
+            Assert.Equal(new[] { "报表不存在:T07" }, shown);
+            Assert.Equal(2, main.MdiChildren.Length);
+            Assert.EndsWith("101  张三\r\n102  李四\r\n103  王五".Replace("\r\n", Environment.NewLine), Shown(main.MdiChildren[1]));
+            main.Close();
+        }
+
+        [Fact]
         public void MembersApp_FrmRptCross_opens_with_the_conditions_of_its_parameter_string()
         {
             DefineArrivals("T04");

@@ -21,7 +21,7 @@ namespace Tests
         }
 
         [Fact]
-        public void MainForm_ButtonOpensItsScreenOnce()
+        public void MainForm_ButtonOpensItsScreenOnceAndWhole()
         {
             TestDb.Use();
             MainForm main = new MainForm();
@@ -31,6 +31,8 @@ namespace Tests
             btn.PerformClick();
             Assert.Single(main.MdiChildren);
             Assert.IsType<SysSetupModule.BuildingSet>(main.MdiChildren[0]);
+            MdiClient mdi = Ui.Find<MdiClient>(main, c => true);
+            Assert.True(main.MdiChildren[0].Bottom <= mdi.ClientSize.Height && main.MdiChildren[0].Right <= mdi.ClientSize.Width);
             main.Close();
         }
 

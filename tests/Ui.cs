@@ -61,6 +61,15 @@ namespace Tests
         }
 
         /// <summary>
+        /// Answers the main window's prompt f with text and 确定.
+        /// </summary>
+        public static void Answer(Form f, string text)
+        {
+            Find<TextBox>(f, t => true).Text = text;
+            Click(f, "确定");
+        }
+
+        /// <summary>
         /// Presses the main window's toolbar button labelled text.
         /// </summary>
         public static void Open(Control main, string text)

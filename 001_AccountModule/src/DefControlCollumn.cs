@@ -59,12 +59,13 @@ namespace AccountModule
             pno.Y = cellBounds.Y + 4;
             pno.X = cellBounds.X - 30;
 
-            // A null or empty technician number draws nothing. Both numbers use the same anchor
-            // point.
+            // A null or empty technician number draws nothing. When it is drawn, the work order
+            // number is placed one line below it.
             if (!string.IsNullOrEmpty(this.DefDarwText))
             {
                 graphics.DrawString(System.Environment.NewLine + "技师号：" +
                     this.DefDarwText.ToString(), cellStyle.Font, new System.Drawing.SolidBrush(System.Drawing.Color.Blue), pno);
+                pno.Y += cellStyle.Font.Height;
             }
             if (!string.IsNullOrEmpty(this.DefWorkNO))
             {

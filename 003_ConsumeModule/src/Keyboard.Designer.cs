@@ -81,7 +81,7 @@ namespace ConsumeModule
             // 
             // myKey45
             // 
-            this.myKey45.command = "78";
+            this.myKey45.command = "34";
             this.myKey45.DefBackColor = System.Drawing.Color.FromArgb(128, 128, 255);
             this.myKey45.DefBorderColor = System.Drawing.Color.FromArgb(167, 186, 228);
             this.myKey45.DefDownColor = System.Drawing.Color.Blue;
@@ -117,7 +117,7 @@ namespace ConsumeModule
             // 
             // keyLess
             // 
-            this.keyLess.command = "77";
+            this.keyLess.command = "33";
             this.keyLess.DefBackColor = System.Drawing.Color.FromArgb(128, 128, 255);
             this.keyLess.DefBorderColor = System.Drawing.Color.FromArgb(167, 186, 228);
             this.keyLess.DefDownColor = System.Drawing.Color.Blue;

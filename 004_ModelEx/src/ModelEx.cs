@@ -119,7 +119,7 @@ namespace ModelEx
                 sName = property.Name;
 
                 //处理所有类别的控件
-                string sType = "string";
+                string sType = GetTypeHint(property.PropertyType);
                 GetValue(ctc, property, model, sName, sType, IsTag);
             }
         }
@@ -216,7 +216,7 @@ namespace ModelEx
                         if ((c as ComboBox).DataSource == null)
                             property.SetValue(model, GetValues(stype, (c as ComboBox).SelectedIndex), null);
                         else
-                            property.SetValue(model, GetValues(stype, (c as ComboBox).SelectedValue), null);
+                            property.SetValue(model, GetValues(stype, (c as ComboBox).SelectedValue ?? ""), null);
                         break;
                     case "System.Windows.Forms.DateTimePicker":
                         property.SetValue(model, GetValues(stype, (c as DateTimePicker).Value), null);
@@ -358,7 +358,7 @@ namespace ModelEx
                         break;
                     case "System.Windows.Forms.DateTimePicker":
                         if (sValue == null || sValue == DBNull.Value)
-                            (c as DateTimePicker).Value = DateTime.MinValue;
+                            (c as DateTimePicker).Value = (c as DateTimePicker).MinDate;
                         else
                             (c as DateTimePicker).Value = Convert.ToDateTime(sValue);
                         break;
@@ -409,10 +409,10 @@ namespace ModelEx
                 {
                     int j = ADR.Table.Columns.IndexOf(Name);
                     //寻找dr中对应列的类型
-                    string sType = ADR.Table.Columns[j].DataType.ToString();
+                    string sType = GetTypeHint(ADR.Table.Columns[j].DataType);
 
                     //根据列名称，赋值 
-                    property.SetValue(model, GetValues1(sType, ADR[Name]), null);
+                    property.SetValue(model, ADR[Name] == DBNull.Value ? null : GetValues1(sType, ADR[Name]), null);
                 }
             }
 
@@ -429,6 +429,18 @@ namespace ModelEx
                 if (dc.ColumnName.ToUpper() == sname.ToUpper())
                     return dc.DataType.ToString();
             }
+            return "string";
+        }
+        /// <summary>
+        /// Maps a CLR type to the short type name understood by GetValues and GetValues1.
+        /// </summary>
+        private static string GetTypeHint(Type type)
+        {
+            Type u = Nullable.GetUnderlyingType(type) ?? type;
+            if (u == typeof(int)) return "int";
+            if (u == typeof(decimal)) return "decimal";
+            if (u == typeof(bool)) return "bit";
+            if (u == typeof(DateTime)) return "datetime";
             return "string";
         }
         /// <summary>

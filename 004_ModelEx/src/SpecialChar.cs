@@ -41,10 +41,10 @@ namespace ModelEx
                             }
                         }
                         break;
-                    // These cases compare against "MyControl." type names, while ModelEx uses
-                    // "BaseTools.Controls.", so only controls whose full type name matches exactly
+                    // These cases compare against the "BaseTools.Controls." type names that ModelEx
+                    // uses, so only controls whose full type name matches exactly
                     // are checked.
-                    case "MyControl.NumberTextBox":
+                    case "BaseTools.Controls.NumberTextBox":
                         for (int j = 0; j < spchar.Length; j++)
                         {
                             if ((c as NumberTextBox).Text.Contains(spchar[j]))
@@ -54,7 +54,7 @@ namespace ModelEx
                             }
                         }
                         break;
-                    case "MyControl.MyTextBox":
+                    case "BaseTools.Controls.MyTextBox":
                         for (int j = 0; j < spchar.Length; j++)
                         {
                             if ((c as MyTextBox).Text.Contains(spchar[j]))

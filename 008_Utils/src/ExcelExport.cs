@@ -50,9 +50,9 @@ namespace Utils
         {
             for (int i = 0; i < footer.Count; i++)
             {
-                // Footer line i goes to row maxRows + i in column A. Each line fills a single
-                // cell.
-                this.WriteExcels((maxRows + i), 1, 1, footer[i]);
+                // Footer line i goes to row maxRows + 1 + i in column A, below the last body row.
+                // Each line fills a single cell.
+                this.WriteExcels((maxRows + 1 + i), 1, 1, footer[i]);
             }
         }
 
@@ -430,6 +430,7 @@ namespace Utils
 
             try
             {
+                this.objApp_Late = null;
                 Type _type = Type.GetTypeFromProgID("Excel.Application");
                 this.objApp_Late = Activator.CreateInstance(_type);
                 this.objBooks_Late = this.objApp_Late.GetType().InvokeMember(
@@ -515,6 +516,19 @@ namespace Utils
             }
             catch (Exception e)
             {
+                if (this.objApp_Late != null)
+                {
+                    try
+                    {
+                        this.Parameters = new Object[1];
+                        this.Parameters[0] = false;
+                        this.objApp_Late.GetType().InvokeMember("DisplayAlerts", BindingFlags.SetProperty, null, this.objApp_Late, this.Parameters);
+                        this.objApp_Late.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, this.objApp_Late, null);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
                 string ss = "Error: ";
                 ss += e.Message;
                 ss += " Line: ";

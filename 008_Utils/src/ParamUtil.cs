@@ -85,7 +85,7 @@ namespace Utils
             System.Collections.ArrayList alb = new System.Collections.ArrayList();
             for (int i = 0; i < s.Length; i++)
             {
-                alb.Add((Byte)s[i]);
+                alb.AddRange(System.Text.Encoding.Default.GetBytes(s[i].ToString()));
             }
 
             return (Byte[])alb.ToArray(Type.GetType("System.Byte"));
@@ -96,7 +96,7 @@ namespace Utils
             string hStr = "";
             for (int i = 0; i < mStr.Length; i++)
             {
-                hStr += int.Parse(((int)mStr[i]).ToString()).ToString("x2");
+                hStr += BitConverter.ToString(System.Text.Encoding.Default.GetBytes(mStr[i].ToString())).Replace("-", "").ToLower();
             }
 
             return hStr;

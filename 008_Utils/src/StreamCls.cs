@@ -82,10 +82,11 @@ namespace Utils
         /// <returns></returns>
         public static string ImageToString(string FilePath)
         {
-            // FromFile keeps the file locked until the image is disposed, and this image is never
-            // disposed.
+            // FromFile keeps the file locked until the image is disposed, which happens when this
+            // method returns.
             System.Drawing.Image image = System.Drawing.Image.FromFile(FilePath);
             string filetype = System.IO.Path.GetExtension(FilePath);
+            using (image)
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
             {
                 //将图片以指定的格式存入缓存内存流
@@ -132,6 +133,7 @@ namespace Utils
         {
             Image image = Image.FromFile(FilePath);
             string filetype = Path.GetExtension(FilePath);
+            using (image)
             using (MemoryStream ms = new MemoryStream())
             {
                 //将图片以指定的格式存入缓存内存流

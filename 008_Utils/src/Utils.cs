@@ -204,7 +204,7 @@ namespace Utils
                     // For example, "A,B,C" with "," and index 2 gives "B".
                     return SRetun.Substring(iPos, Position - iPos);
                 }
-                iPos = Position + 1;
+                iPos = Position + t.Length;
                 Position = s.IndexOf(t, iPos);
             }
             // An index one past the last separator gives the final entry. Any higher index gives
@@ -229,7 +229,7 @@ namespace Utils
                 {
                     return s.Substring(iPos, Position - iPos);
                 }
-                iPos = Position + 1;
+                iPos = Position + t.Length;
                Position = s.IndexOf(t, iPos);
             }
             if (iFind < index - 1) return "";
@@ -255,7 +255,7 @@ namespace Utils
             // iPos 0 means r is the first entry. For "a,b" and "a" the cut starts at -1 + 3 = 2,
             // leaving "b".
             if (iPos == 0)
-                if (s == r) s = "";
+                if (s1 == r1) s = "";
                 else s = s.Substring(iPos - t1.Length + r1.Length);
             else s = s.Substring(0, iPos -t1.Length) + s.Substring(iPos - t1.Length + r1.Length - t1.Length);
             return true;
@@ -307,7 +307,7 @@ namespace Utils
             int iPos = s1.IndexOf(r1, 0);
             if (iPos < 0)
             {
-                s =s+t+r;
+                if (s != "") s = s + t + r; else s = r;
                 return true;
             }
             else return false;

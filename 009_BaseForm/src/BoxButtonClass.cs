@@ -311,7 +311,7 @@ namespace BaseForm
         #endregion
 
         /// <summary>
-        /// None by default. This class only stores and returns the value.
+        /// None by default. PerformClick passes the value to the parent form.
         /// </summary>
         private DialogResult buttonDialogResult = DialogResult.None;
         #region IButtonControl 成員
@@ -344,6 +344,11 @@ namespace BaseForm
         public void PerformClick()
         {
             // Raises Click through OnClick, the same event a mouse click produces.
+            Form form = this.FindForm();
+            if (form != null)
+            {
+                form.DialogResult = buttonDialogResult;
+            }
             this.OnClick(EventArgs.Empty);
         }
         #endregion

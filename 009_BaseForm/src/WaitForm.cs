@@ -144,7 +144,11 @@ namespace BaseForm
         private void EndLoading(IAsyncResult ar)
         {
             //需要该方法的返回值，可以调用EndInvoke
-            aDelegate.EndInvoke(ar);
+            try
+            {
+                aDelegate.EndInvoke(ar);
+            }
+            catch { }
             //在UI显示主窗体
             if (run)
             {

@@ -227,6 +227,7 @@ namespace BaseForm
             DrawEnterBackground(g, path);
             DrawLinear(g, path);
             DrawNormalString(g);
+            g.Dispose();
         }
 
         /// <summary>
@@ -259,6 +260,7 @@ namespace BaseForm
             DrawDownBackground(g, path);
             DrawLinear(g, path);
             DrawDownString(g);
+            g.Dispose();
 
         }
         protected override void OnMouseUp(MouseEventArgs e)
@@ -291,6 +293,7 @@ namespace BaseForm
                 DrawEnterBackground(g, path);
                 DrawLinear(g, path);
                 DrawNormalString(g);
+                g.Dispose();
             }
             catch
             {

@@ -97,6 +97,7 @@ namespace HotelControls
 			DrawBackground(g);
 			DrawArrow(g);
 			DrawBounds(g);
+			g.Dispose();
 		}
 
 		protected override void OnMouseDown(MouseEventArgs e)
@@ -107,6 +108,7 @@ namespace HotelControls
 			DrawDownBackground(g);
 			DrawArrow(g);
 			DrawBounds(g);
+			g.Dispose();
 		}
 
 		protected override void OnMouseLeave(EventArgs e)

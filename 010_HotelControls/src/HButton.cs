@@ -269,6 +269,7 @@ namespace HotelControls
             DrawEnterBackground(g, path);
             DrawEnterLinear(g, path);
             DrawNormalString(g);
+            g.Dispose();
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -279,6 +280,7 @@ namespace HotelControls
             DrawDownBackground(g, path);
             DrawEnterLinear(g, path);
             DrawDownString(g);
+            g.Dispose();
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -293,6 +295,7 @@ namespace HotelControls
                 DrawEnterBackground(g, path);
                 DrawLinear(g, path);
                 DrawNormalString(g);
+                g.Dispose();
             }
             catch
             {

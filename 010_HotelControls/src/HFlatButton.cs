@@ -356,6 +356,7 @@ namespace HotelControls
             DrawBackground(e1);
             DrawString(e1);
             DrawEnterBounds(e1);
+            e1.Dispose();
         }
         protected override void OnMouseDown(MouseEventArgs e)
         {
@@ -364,6 +365,7 @@ namespace HotelControls
             DrawDownBackground(e1);
             DrawEnterBounds(e1);
             DrawString(e1);
+            e1.Dispose();
         }
 
         protected override void OnMouseLeave(EventArgs e)

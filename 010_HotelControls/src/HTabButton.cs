@@ -331,8 +331,7 @@ namespace HotelControls
             if (!selected)
             {
                 // The pressed look is drawn straight onto the screen and is not kept; OnMouseUp
-                // calls Refresh to put the normal paint back. The Graphics and brushes are not
-                // disposed.
+                // calls Refresh to put the normal paint back. The brushes are not disposed.
                 Graphics g = CreateGraphics();
                 g.SmoothingMode = SmoothingMode.HighQuality;
                 g.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -347,6 +346,7 @@ namespace HotelControls
                 {
                     g.DrawImage(icon, (Width - textsize.Width - ImageWidth) / 2, Height / 5, Height * 3 / 5, Height * 3 / 5);
                 }
+                g.Dispose();
             }
         }
         protected override void OnMouseUp(MouseEventArgs e)
@@ -380,6 +380,7 @@ namespace HotelControls
                 {
                     g.DrawImage(icon, (Width - textsize.Width - ImageWidth) / 2, Height / 5, Height * 3 / 5, Height * 3 / 5);
                 }
+                g.Dispose();
             }
         }
         protected override void OnMouseLeave(EventArgs e)

@@ -11,6 +11,7 @@ namespace HotelControls
             set
             {
                 lineColor = value;
+                BackColor = lineColor;
                 Refresh();
             }
         }

@@ -193,7 +193,6 @@ namespace HotelControls
                 }
 
             }
-            g.Dispose();
         }
         protected override void OnResize(EventArgs e)
         {

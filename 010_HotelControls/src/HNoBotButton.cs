@@ -131,11 +131,17 @@ namespace HotelControls
             if (!selected)
             {
                 Rectangle rect = new Rectangle(0, 3, Width - 1, Height - 4);
-                LinearGradientBrush linearBrush = new LinearGradientBrush(rect, Color.FromArgb(153, 153, 153), Color.White, 90, false);
-                this.CreateGraphics().FillRectangle(linearBrush, rect);
-                this.CreateGraphics().DrawRectangle(new Pen(Color.Gray, 1), rect);
+                using (LinearGradientBrush linearBrush = new LinearGradientBrush(rect, Color.FromArgb(153, 153, 153), Color.White, 90, false))
+                using (Graphics g = this.CreateGraphics())
+                using (Pen pen = new Pen(Color.Gray, 1))
+                using (Font font = new Font(Font.FontFamily, Font.Size, FontStyle.Regular, GraphicsUnit.Point))
+                using (SolidBrush textBrush = new SolidBrush(ForeColor))
+                {
+                    g.FillRectangle(linearBrush, rect);
+                    g.DrawRectangle(pen, rect);
 
-                this.CreateGraphics().DrawString(this.tabText, new Font(Font.FontFamily, Font.Size, FontStyle.Regular, GraphicsUnit.Point), new SolidBrush(ForeColor), new PointF((Width - textsize.Width) / 2, 8));
+                    g.DrawString(this.tabText, font, textBrush, new PointF((Width - textsize.Width) / 2, 8));
+                }
             }
         }
 
@@ -151,7 +157,12 @@ namespace HotelControls
             if (!selected)
             {
                 // While hovering, the caption is redrawn in Firebrick over the existing text.
-                this.CreateGraphics().DrawString(this.tabText, new Font(Font.FontFamily, Font.Size, FontStyle.Regular, GraphicsUnit.Point), new SolidBrush(Color.Firebrick), new PointF((Width - textsize.Width) / 2, 8));
+                using (Graphics g = this.CreateGraphics())
+                using (Font font = new Font(Font.FontFamily, Font.Size, FontStyle.Regular, GraphicsUnit.Point))
+                using (SolidBrush textBrush = new SolidBrush(Color.Firebrick))
+                {
+                    g.DrawString(this.tabText, font, textBrush, new PointF((Width - textsize.Width) / 2, 8));
+                }
             }
         }
 
@@ -162,7 +173,12 @@ namespace HotelControls
             {
                 // Redraws the caption in ForeColor over the hover colour; this only works because
                 // the glyphs are drawn in exactly the same place.
-                this.CreateGraphics().DrawString(this.tabText, new Font(Font.FontFamily, Font.Size, FontStyle.Regular, GraphicsUnit.Point), new SolidBrush(ForeColor), new PointF((Width - textsize.Width) / 2, 8));
+                using (Graphics g = this.CreateGraphics())
+                using (Font font = new Font(Font.FontFamily, Font.Size, FontStyle.Regular, GraphicsUnit.Point))
+                using (SolidBrush textBrush = new SolidBrush(ForeColor))
+                {
+                    g.DrawString(this.tabText, font, textBrush, new PointF((Width - textsize.Width) / 2, 8));
+                }
             }
         }
 

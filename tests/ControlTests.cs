@@ -26,6 +26,8 @@ namespace Tests
             box.TextBoxType = HTextBox.TextBoxClassType.数字型;
             box.Max = 100;
             Assert.True(box.Refuses('a'));
+            Assert.True(box.Refuses('-'));
+            box.CanNegative = true;
             Assert.False(box.Refuses('-'));
             Assert.True(box.Refuses('.'));
             Assert.False(box.Refuses('5'));

@@ -164,7 +164,8 @@ namespace HotelControls
                 {
                     if (Text.Trim().Length > 0)
                     {
-                        return Convert.ToDouble(Text.Trim());
+                        double value;
+                        return double.TryParse(Text.Trim(), out value) ? value : 0;
                     }
                     else
                     {
@@ -228,7 +229,8 @@ namespace HotelControls
                     }
                     // A digit that would push the value above Max is rejected; Min is not checked
                     // while typing.
-                    if (float.Parse(str) <= float.Parse(_max.ToString()))
+                    float newValue;
+                    if (float.TryParse(str, out newValue) && newValue <= float.Parse(_max.ToString()))
                     {
                         e.Handled = false;
                     }
@@ -237,9 +239,13 @@ namespace HotelControls
                         e.Handled = true;
                     }
                 }
-                // '-' is accepted only in an empty box, so it can only be the first character.
+                // '-' is accepted only in an empty box when CanNegative is set, so it can only be the first character.
                 if (e.KeyChar == '-')
                 {
+                    if (!_canNegative)
+                    {
+                        e.Handled = true;
+                    }
                     if (Text.Contains("-"))
                     {
                         e.Handled = true;

@@ -86,10 +86,9 @@ namespace ICCard.CardKind
         public bool Check(int sec, string skey, out String msg)
         {
             byte[] key = new byte[17];
-            byte[] snr1 = new byte[7];
 
             key = Encoding.ASCII.GetBytes(skey);
-            st = rf_load_key(icdev, 0, sec, snr1);
+            st = rf_load_key(icdev, 0, sec, key);
             if (st != 0)
             {
                 msg = "装载密码失败！";

@@ -291,7 +291,7 @@ namespace MembersApp
                     // letter and is checked later.
                     tu = IDCard.Substring(0, 17);
                 }
-                if (!IsNumeric(tu))		//身份证号中有非数字字符
+                if (!IsNumeric(tu) || !System.Text.RegularExpressions.Regex.IsMatch(tu, "^[0-9]{17}$"))		//身份证号中有非数字字符
                 {
                     return 2;
 

@@ -236,13 +236,15 @@ namespace Tests
             Program.LoadServerData();
             MainForm main = new MainForm();
             main.Show();
-            var shown = Edit(() => Ui.Open(main, "帐单明细"), d =>
+            Func<string, System.Collections.Generic.List<string>> bill = debit => Edit(() => Ui.Open(main, "帐单明细"), d =>
             {
                 Ui.Find<ComboBox>(d, c => c.Name == "cmbItemCode").SelectedValue = "K1";
                 Ui.Find<ComboBox>(d, c => c.Name == "cmbClerk").SelectedValue = "01";
-                Set(d, "txtCTDebit", "88");
+                Set(d, "txtCTDebit", debit);
                 Set(d, "txtRMNO", "8101");
             });
+            Assert.Equal(new[] { "金额格式不正确！" }, bill("."));
+            var shown = bill("88");
             Assert.StartsWith("餐费  借方:88  贷方:0  " + Environment.NewLine + "房号:8101", shown.Single());
             Assert.Contains("收银员:王五", shown.Single());
             main.Close();

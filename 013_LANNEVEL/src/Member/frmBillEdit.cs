@@ -197,14 +197,16 @@ namespace LANNEVEL.Member
             double ctDebit = 0;
 
             // An empty amount field counts as 0.
-            if (txtCTDebit.Text != "")
+            if (txtCTDebit.Text != "" && !double.TryParse(txtCTDebit.Text, out ctDebit))
             {
-                ctDebit = Convert.ToDouble(txtCTDebit.Text);
+                MessageBox.Show("金额格式不正确！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
 
-            if (txtCTCredit.Text != "")
+            if (txtCTCredit.Text != "" && !double.TryParse(txtCTCredit.Text, out ctCredit))
             {
-                ctCredit = Convert.ToDouble(txtCTCredit.Text);
+                MessageBox.Show("金额格式不正确！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
 
             // The event that is raised follows the mode passed to the constructor, not whether a

@@ -202,6 +202,8 @@ namespace Tests
                 Ui.Pick(Ui.Find<ComboBox>(f, c => c.Name == "txtOutletID"));
                 Ui.Find<ComboBox>(f, c => c.Name == "txtItemCode").SelectedValue = "K1";
                 Set(f, "txtGIName", "果盘");
+                Set(f, "txtGIAmount", ".");
+                Assert.Equal(new[] { "赠送数量不符合规则！" }, Ui.Run(() => Ui.Click(f, "确定")));
                 Set(f, "txtGIAmount", "3");
                 Set(f, "txtGICost", "20");
                 typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<Control>(f, c => c.Name == "txtGIAmount"), new object[] { EventArgs.Empty });

@@ -190,14 +190,16 @@ namespace LANNEVEL.Member
                   , MessageBoxIcon.Warning);
                 return;
             }
-            if (this.txtGIAmount.Text == "" || (this.txtGIAmount.Text != "" && Convert.ToDouble(this.txtGIAmount.Text) <= 0))
+            double giAmount;
+            double giCost;
+            if (!double.TryParse(this.txtGIAmount.Text, out giAmount) || giAmount <= 0)
             {
                 MessageBox.Show("赠送数量不符合规则！", "提示"
                   , MessageBoxButtons.OK
                   , MessageBoxIcon.Warning);
                 return;
             }
-            if (this.txtGICost.Text == "" || (this.txtGICost.Text != "" && Convert.ToDouble(this.txtGICost.Text) <= 0))
+            if (!double.TryParse(this.txtGICost.Text, out giCost) || giCost <= 0)
             {
                 MessageBox.Show("赠送成本不符合规则！", "提示"
                   , MessageBoxButtons.OK
@@ -272,7 +274,8 @@ namespace LANNEVEL.Member
 
         private void txtGIAmount_Leave(object sender, EventArgs e)
         {
-            if (this.txtGIAmount.Text == "" || (this.txtGIAmount.Text != "" && Convert.ToDouble(this.txtGIAmount.Text) <= 0))
+            double giAmount;
+            if (!double.TryParse(this.txtGIAmount.Text, out giAmount) || giAmount <= 0)
             {
                 MessageBox.Show("赠送数量不符合规则！", "提示"
                   , MessageBoxButtons.OK

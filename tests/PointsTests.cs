@@ -123,6 +123,7 @@ namespace Tests
                     Ui.Find<ComboBox>(d, c => c.Name == "cmbItem").SelectedValue = "K1";
                     Set(d, "txtPTPoint", "50");
                 });
+                Assert.Equal(new[] { "积分明细有未保存的修改，请先确定保存后再查询！" }, Ui.Run(() => Ui.Click(f, "搜索")));
                 Assert.Equal(new[] { "30", "50" }, Column(f, "PTPoint").Select(p => Convert.ToDouble(p).ToString()));
                 Select(f, "PTPoint", "30");
                 Assert.Equal(new[] { "确定要删除该积分吗？" }, Ui.Run(() => Ui.Click(f, "删除")));

@@ -46,6 +46,11 @@ namespace LANNEVEL.Member
 
         private void SetDgvPAccDet(string strWhere)
         {
+            if (PTID.Count > 0 || Flag > 1)
+            {
+                MessageBox.Show("积分明细有未保存的修改，请先确定保存后再查询！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             WebPTransSoapClient pTransSoap = WSPTransSoap.GetSoap(SysVar.MPSIP);
             DataTable dt = pTransSoap.GetmPTrans(WSPTransSoap.GetHeader(), strWhere);
             dgvPAccDet.DataSource = dt;

@@ -179,10 +179,10 @@ namespace LANNEVEL.Member
         {
             if (dgvSAccDet.Rows.Count > 0)
             {
-                DataTable dt = dgvSAccDet.DataSource as DataTable;
-                for (int i = 0; i < dt.Rows.Count; i++)
+                for (int i = 0; i < dgvSAccDet.Rows.Count; i++)
                 {
-                    if (Convert.ToInt32(dt.Rows[i]["STType"]) < 0 || Convert.ToInt32(dt.Rows[i]["STVoid"]) != 0)
+                    DataRowView drv = dgvSAccDet.Rows[i].DataBoundItem as DataRowView;
+                    if (drv != null && (Convert.ToInt32(drv["STType"]) < 0 || Convert.ToInt32(drv["STVoid"]) != 0))
                     {
                         this.dgvSAccDet.Rows[i].DefaultCellStyle.Font = new Font(this.Font.FontFamily, 9, FontStyle.Strikeout);
                     }

@@ -314,14 +314,23 @@ namespace MyLockDll.LockKind
             Rom = new Int16[8];
             // Each of the first 8 password characters is sent as its character code, so '1'
             // becomes 49. A null or shorter password throws here.
-            for (int i = 0; i < Rom.Length; i++)
-                Rom[i] = Convert.ToInt16(_PassWord[i]);
+            try
+            {
+                for (int i = 0; i < Rom.Length; i++)
+                    Rom[i] = Convert.ToInt16(_PassWord[i]);
+            }
+            catch (Exception)
+            {
+                ExitLock();
+                throw;
+            }
 
             step = SystemInitialization(Rom);
             bool_result = step == 1;
             if (!bool_result)
             {
                 LastError = CheckErr(step);
+                ExitLock();
                 return false;
             }
 

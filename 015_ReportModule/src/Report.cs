@@ -97,6 +97,7 @@ namespace ReportModule
                // The template must declare a ResultSQL parameter with a non-null value, or
                // ToString throws.
                string ResultSQL = rpt.GetParameterValue("ResultSQL").ToString();
+               rpt.ShowPrepared();
             }
         }
 
@@ -172,6 +173,7 @@ namespace ReportModule
             string ReportFile = System.Windows.Forms.Application.StartupPath + reportpath;
             FastReport.Report report = new FastReport.Report();
             report.Load(ReportFile);
+            SetParam(report, listParm);
             report.RegisterData(dtrpt, "rpt");
             DataBand db = report.FindObject("Data1") as DataBand;
             db.DataSource = report.GetDataSource("rpt");

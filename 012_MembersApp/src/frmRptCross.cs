@@ -393,9 +393,9 @@ namespace MembersApp
                         fileName = saveFileDialog.FileName;
                         fileexe = fileName.Substring(number + 1, fileName.Length - number - 1).ToUpper();
                     }
-                    // Any existing file is removed before export. An extension outside the six
-                    // listed writes no file.
-                    if (System.IO.File.Exists(saveFileDialog.FileName))
+                    // An existing file is removed before export. An extension outside the six
+                    // listed keeps it and writes no file.
+                    if (System.IO.File.Exists(saveFileDialog.FileName) && Array.IndexOf(new string[] { "PDF", "TXT", "CSV", "HTM", "XLS", "RTF" }, fileexe) >= 0)
                     {
                         System.IO.File.Delete(saveFileDialog.FileName);
                     }

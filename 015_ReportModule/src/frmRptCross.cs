@@ -322,8 +322,8 @@ namespace ReportModule
                         
                     }
                     // An existing file is deleted before the export. If the extension matches no
-                    // case below, that file is still deleted and nothing is written.
-                    if (File.Exists(saveFileDialog.FileName))
+                    // case below, that file is kept and nothing is written.
+                    if (File.Exists(saveFileDialog.FileName) && Array.IndexOf(new string[] { "PDF", "TXT", "CSV", "HTM", "XLS", "RTF" }, ExName) >= 0)
                     {
                         File.Delete(saveFileDialog.FileName);
                     }

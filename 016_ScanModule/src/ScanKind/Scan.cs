@@ -295,6 +295,7 @@ namespace ScanModule.ScanKind
                             this.LastError = "加载识别核心：未知错误！";
                             break;
                     }
+                    return false;
                 }
             }
             catch(Exception ex)

@@ -1761,7 +1761,7 @@ namespace SomeControls
                 // company is empty. So the name goes on the second line and the price on a third.
                 strMain = (_GuestCompany == null ? "" : _GuestCompany.Trim()) + Environment.NewLine;
                 if (ShowGuestNam)
-                    strMain += _GuestNam.Trim();
+                    strMain += (_GuestNam == null ? "" : _GuestNam.Trim());
                 if (_ShowRoomPrc)
                 {
                     if (string.IsNullOrEmpty(strMain))

@@ -225,11 +225,11 @@ namespace LANNEVEL.Member
                 // is recorded as the one who entered it.
                 if (_ws.Insert(FRTClient.Web.WSGInvSoap.GetHeader(), Profileid, outletid, itemcode
                     , giname
-                    , Convert.ToDouble(this.txtGIAmount.Text)
+                    , giAmount
                     , Convert.ToDouble(this.txtGIBalance.Text)
                     , SysVar.sysinfo.UserID
                     , Convert.ToDateTime(this.txtGIInputTime.Text), gifrom, gito
-                    , giremarks, Convert.ToDouble(this.txtGICost.Text), SysVar.sysinfo.WorkStation))
+                    , giremarks, giCost, SysVar.sysinfo.WorkStation))
                 {
                     MessageBox.Show("增加成功！", "提示"
                     , MessageBoxButtons.OK
@@ -251,11 +251,11 @@ namespace LANNEVEL.Member
                 // the current user.
                 if (_ws.update(FRTClient.Web.WSGInvSoap.GetHeader(), this.ID, outletid, itemcode
                     , giname
-                   , Convert.ToDouble(this.txtGIAmount.Text)
+                   , giAmount
                    , Convert.ToDouble(this.txtGIBalance.Text)
                    , this.txtGIInputer.Text
                    , Convert.ToDateTime(this.txtGIInputTime.Text), gifrom, gito
-                   , giremarks, Convert.ToDouble(this.txtGICost.Text), SysVar.sysinfo.WorkStation))
+                   , giremarks, giCost, SysVar.sysinfo.WorkStation))
                 {
                     MessageBox.Show("修改成功！", "提示"
                    , MessageBoxButtons.OK

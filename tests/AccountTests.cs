@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -166,6 +167,31 @@ namespace Tests
                 Ui.Click(f, "取消");
                 Assert.Equal(new[] { "可乐 1 5.00 5.00 True" }, Lines(f));
                 Assert.Equal("5.00", Get(f, "txtAmount"));
+
+                // The same item after a reversal is a new sale line, not a change to the reversal.
+                SelectLine(f, 0);
+                Ui.Click(f, "取消");
+                Tile(f, "101");
+                Assert.Equal(new[] { "可乐 1 5.00 5.00 True", "可乐 -1 5.00 -5.00 False", "可乐 1 5.00 5.00 False" }, Lines(f));
+                Assert.Equal("5.00", Get(f, "txtAmount"));
+            }
+        }
+
+        [Fact]
+        public void Lines_accepted_before_a_refusal_are_not_sent_again()
+        {
+            string acc = Setup();
+            // The account is settled right after the first line is posted, so the second is refused.
+            TestDb.Exec("create trigger settle after insert on fConsume begin update fAccount set Settled=1; end");
+            using (frmInConsume f = Open(acc))
+            {
+                Tile(f, "101");
+                Tile(f, "102");
+                Assert.Equal(new[] { "帐户1不存在或已结帐！" }, Ui.Run(() => Ui.Click(f, "确定")));
+                Assert.Equal(new[] { "可乐 1 5.00 5.00 True", "啤酒 1 8.00 8.00 False" }, Lines(f));
+                TestDb.Exec("drop trigger settle; update fAccount set Settled=0");
+                Assert.Empty(Ui.Run(() => Ui.Click(f, "确定")));
+                Assert.Equal(new[] { "101", "102" }, TestDb.Query("select ItemID from fConsume order by ID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
         }
     }

@@ -257,11 +257,12 @@ namespace AccountModule
                 if (string.IsNullOrEmpty(it.ParentItem))
                 {
                     string name = cell.DefCheckBoxText;
-                    // A merge needs the same ItemID, a row that is not posted, and the same
-                    // displayed name. Child rows carry a " -" prefix, so they never merge with a
-                    // plain line of the same item.
+                    // A merge needs the same ItemID, a row that is neither posted nor a reversal,
+                    // and the same displayed name. Child rows carry a " -" prefix, so they never
+                    // merge with a plain line of the same item.
                     if (this.dgvItem.Rows[i].Cells["ItemID"].Value.ToString() == it.ItemID
                         && !Utils.ParamUtil.ToBool(this.dgvItem.Rows[i].Cells["IsSys"].Value)
+                        && !Utils.ParamUtil.ToBool(this.dgvItem.Rows[i].Cells["isMinus"].Value)
                         && name == it.CName ) 
 
                     {
@@ -695,6 +696,9 @@ namespace AccountModule
                             MessageBox.Show(Msg, "提示", MessageBoxButtons.OK);
                             return;
                         }
+                        // An accepted line is posted now, so pressing OK again after a later
+                        // refusal does not send it twice.
+                        dgvItem.Rows[i].Cells["IsSys"].Value = true;
                     }
                 }
                 // This is reached only when every new line was accepted. An empty grid leaves the

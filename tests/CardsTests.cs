@@ -182,8 +182,16 @@ namespace Tests
             {
                 Set(f, "txtProName", "李小四");
                 Set(f, "cmbCardCode", "C009");
+                // A balance that is no number is left, and an emptied sale amount is refused.
+                Set(f, "txtSABalance", ".");
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Ui.Find<Control>(f, c => c.Name == "txtSABalance"), new object[] { EventArgs.Empty });
+                Set(f, "txtSABalance", "0.00");
+                Set(f, "txtSASalePrice", "");
+                ((IButtonControl)Ui.Find<Control>(f, c => c.Name == "btnOK")).PerformClick();
+                Set(f, "txtSASalePrice", "0.00");
             }, DialogResult.No));
-            Assert.Equal("该卡片不在库中，是否对该卡片入库？", messages);
+            Assert.Equal("销售金额不符合规则！|该卡片不在库中，是否对该卡片入库？", messages);
             Assert.Equal(1L, TestDb.Query("select count(*) from mProfile").Rows[0][0]);
         }
 
@@ -211,6 +219,19 @@ namespace Tests
             Assert.Equal("旅行团|01|T01", group["ProfileName"] + "|" + group["ProfileType"] + "|" + group["ProfileGroupNo"]);
             Assert.Equal("王五|T01|团体卡", member["ProfileName"] + "|" + member["ProfileGroupNo"] + "|" + member["ProfileClassName"]);
             Assert.Equal(group["ProfileID"], member["ProfileMasterID"]);
+
+            // A member with its own account keeps the stored-value fields locked when edited, as the
+            // edit saves none of them.
+            TestDb.Exec("update mProfile set ProfileShareSAcc = 0 where ProfileName = '王五'");
+            bool locked = false;
+            Tool(s, "dgvUnNameMember", "C001", "修改资料", f =>
+            {
+                if (f is frmChildGrpCardEdit)
+                    locked = !Ui.Find<Control>(f, c => c.Name == "txtSABalance").Enabled;
+                else
+                    ((IButtonControl)Ui.Find<Control>(f, c => c.Name == "btnEditMember")).PerformClick();
+            });
+            Assert.True(locked);
         }
 
         [Fact]
@@ -279,6 +300,20 @@ namespace Tests
             Assert.Equal("C002", child["MainCardID"]);
             Assert.Equal(mainCard["ProfileID"], child["ProfileMasterID"]);
             Assert.Equal(100.0, Convert.ToDouble(child["SABalance"]));
+
+            // A child card with its own account keeps the stored-value fields locked when edited,
+            // as the edit saves none of them.
+            TestDb.Exec("update mProfile set ProfileShareSAcc = 0 where ProfileName = '李小四'");
+            s.Close();
+            s = SendCard(1);
+            bool locked = false;
+            Tool(s, "dgvUnNameMember", "C003", "修改资料", f =>
+            {
+                locked = !Ui.Find<Control>(f, c => c.Name == "txtSABalance").Enabled;
+                Set(f, "txtProName", "李小五");
+            });
+            Assert.True(locked);
+            Assert.Equal("李小五", Card(s, "dgvUnNameMember", "C003")["ProfileName"]);
         }
     }
 }

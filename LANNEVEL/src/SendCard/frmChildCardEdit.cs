@@ -326,20 +326,25 @@ namespace LANNEVEL.SendCard
                 MessageBox.Show("请选择主卡卡编号！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // The balance must be 0 or more; the empty case is reported separately below.
-            if (txtSABalance.Text != "" && Convert.ToDouble(txtSABalance.Text) < 0)
+            // The balance must be 0 or more; an empty or non-numeric one is reported separately below.
+            if (CommUtil.IsNumber(txtSABalance.Text) && Convert.ToDouble(txtSABalance.Text) < 0)
             {
                 MessageBox.Show("储值余额必须大于等于0！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (txtSAMinBalance.Text == "")
+            if (!CommUtil.IsNumber(txtSAMinBalance.Text))
             {
                 MessageBox.Show("最低余额不符合规则！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (txtSABalance.Text == "")
+            if (!CommUtil.IsNumber(txtSABalance.Text))
             {
                 MessageBox.Show("储值余额不符合规则！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (!CommUtil.IsNumber(txtSASalePrice.Text))
+            {
+                MessageBox.Show("销售金额不符合规则！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             // A photo is sent only when one was picked in this session; otherwise an empty string
@@ -510,11 +515,12 @@ namespace LANNEVEL.SendCard
 
         /// <summary>
         /// When the account is shared the child card uses the main card's stored value, so its own
-        /// amount, balance, minimum, payment and saler fields are disabled.
+        /// amount, balance, minimum, payment and saler fields are disabled. An edit saves none of
+        /// them, so they stay disabled there too.
         /// </summary>
         private void chkSAIDShare_CheckedChanged(object sender, EventArgs e)
         {
-            if (!chkSAIDShare.Checked)
+            if (!chkSAIDShare.Checked && tstat != SysVar.TStat.Edit)
             {
                 txtSASalePrice.Enabled = true;
                 txtSABalance.Enabled = true;
@@ -545,10 +551,13 @@ namespace LANNEVEL.SendCard
 
         /// <summary>
         /// Copies the balance into the sale amount with two decimals, for example 50 gives "50.00";
-        /// a negative balance only warns and leaves the sale amount unchanged.
+        /// a negative balance only warns and leaves the sale amount unchanged, and an empty or
+        /// non-numeric one leaves it unchanged too.
         /// </summary>
         private void txtSABalance_Leave(object sender, EventArgs e)
         {
+            if (!CommUtil.IsNumber(txtSABalance.Text))
+                return;
             if (Convert.ToDouble(txtSABalance.Text) < 0)
             {
                 MessageBox.Show("储值余额必须大于0！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

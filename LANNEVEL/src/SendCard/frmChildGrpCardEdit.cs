@@ -57,7 +57,7 @@ namespace LANNEVEL.SendCard
             InitCombox();
             
             // SetColunm sets chkSAIDShare.Checked, and that raises chkSAIDShare_CheckedChanged,
-            // which changes whether the stored-value fields are enabled.
+            // which leaves the stored-value fields disabled in edit mode.
             SetColunm(dr);
 
         }
@@ -337,14 +337,19 @@ namespace LANNEVEL.SendCard
                 MessageBox.Show("请选择会员级别！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (txtSABalance.Text == "")
+            if (!CommUtil.IsNumber(txtSABalance.Text))
             {
                 MessageBox.Show("储值余额不符合规则！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (txtSAMinBalance.Text == "")
+            if (!CommUtil.IsNumber(txtSAMinBalance.Text))
             {
                 MessageBox.Show("最低余额不符合规则！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            if (!CommUtil.IsNumber(txtSASalePrice.Text))
+            {
+                MessageBox.Show("销售金额不符合规则！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             if (Convert.ToDouble(this.txtSABalance.Text) < 0)
@@ -399,8 +404,7 @@ namespace LANNEVEL.SendCard
                     {
                         SAValidDate = new DateTime?(this.dtpValidTo.Value);
                     }
-                    // The sale price is converted here without an empty check. txtSABalance_Leave
-                    // normally fills it from the balance.
+                    // txtSABalance_Leave normally fills the sale price from the balance.
                     AddEvent(strCardCode, this.txtProName.Text, strDuty, this.txtTel.Text, this.txtSAFirm.Text, strIsShare, this.txtGoroupID.Text,
                        strClass, this.cmbCardClass.Text, this.cmbCardCode.Text, this.cmbSADutyTitle.Text,
                        valFrom, this.txtSAPwd.Text, this.txtRemarks.Text, Convert.ToDouble(txtSABalance.Text),
@@ -429,7 +433,7 @@ namespace LANNEVEL.SendCard
         /// </summary>
         private void txtSABalance_Leave(object sender, EventArgs e)
         {
-            if (txtSABalance.Text == "")
+            if (!CommUtil.IsNumber(txtSABalance.Text))
                 return;
             if (Convert.ToDouble(txtSABalance.Text) < 0)
             {
@@ -442,11 +446,12 @@ namespace LANNEVEL.SendCard
         }
         /// <summary>
         /// A shared account takes its money from the group, so the balance, price, pay type, seller
-        /// and open date can be entered only when the box is unchecked.
+        /// and open date can be entered only when the box is unchecked, and only for a new card,
+        /// because an edit saves none of them.
         /// </summary>
         private void chkSAIDShare_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.chkSAIDShare.Checked == false)
+            if (this.chkSAIDShare.Checked == false && this.tstat != SysVar.TStat.Edit)
             {
                 this.txtSASalePrice.Enabled = this.txtSABalance.Enabled = this.txtSAMinBalance.Enabled = this.cmbPayType.Enabled = this.cmbSASaler.Enabled = this.dtpOpenDate.Enabled = true;
             }

@@ -213,6 +213,16 @@ namespace Tests
             DataRow r = TestDb.Query("select * from mGInv").Rows.Cast<DataRow>().Single();
             Assert.Equal("7|1|K1|果盘|3|3|01", string.Join("|", r["ProfileID"], r["OutletID"], r["ItemCode"], r["GIName"],
                 Convert.ToDouble(r["GIAmount"]), Convert.ToDouble(r["GIBalance"]), r["GIInputer"]));
+
+            // Editing a partly used gift keeps its balance when the quantity field is passed through.
+            TestDb.Exec("update mGInv set GIBalance = 1");
+            using (frmGInv f = new frmGInv(SysVar.TStat.Edit, TestDb.Query("select * from mGInv").Rows[0]))
+            {
+                f.Show();
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<Control>(f, c => c.Name == "txtGIAmount"), new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "修改成功！" }, Ui.Run(() => Ui.Click(f, "确定")));
+            }
+            Assert.Equal(1, Convert.ToDouble(TestDb.Query("select GIBalance from mGInv").Rows[0][0]));
         }
 
         [Fact]

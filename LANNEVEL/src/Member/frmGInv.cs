@@ -282,10 +282,10 @@ namespace LANNEVEL.Member
                   , MessageBoxIcon.Warning);
                 return;
             }
-            // Balance copies the quantity whenever the amount field is left holding a valid value,
-            // e.g. amount 5.00 gives balance 5.00. In edit mode this overwrites the stored
-            // balance.
-            this.txtGIBalance.Text = this.txtGIAmount.Text;
+            // When adding, balance copies the quantity whenever the amount field is left holding a
+            // valid value, e.g. amount 5.00 gives balance 5.00. An edit keeps the stored balance.
+            if (this.tstat == TStat.Add)
+                this.txtGIBalance.Text = this.txtGIAmount.Text;
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -101,6 +101,11 @@ namespace Tests
                 }));
                 Assert.Equal("早班", loaded);
                 Assert.Equal("中班", Row(s, "CLASSID", "1")["CName"].ToString());
+                // The shift number can change too, as the record is found by its ID.
+                Select(s, "CLASSID", "1");
+                Assert.Equal(new[] { "修改成功！" }, Edit(() => Ui.Click(s, "修改"), f => Set(f, "txtCLASSID", "3")));
+                Select(s, "CLASSID", "3");
+                Assert.Equal(new[] { "修改成功！" }, Edit(() => Ui.Click(s, "修改"), f => Set(f, "txtCLASSID", "1")));
 
                 FRTSysSoap.GetSoap(SysVar.FRTIP).InsertbCashClasses(FRTSysSoap.GetHeader(),
                     new bCashClasses { HotelID = SysVar.HotelID, CLASSID = "2", CName = "夜班", Status = 1 });

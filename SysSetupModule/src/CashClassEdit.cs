@@ -110,6 +110,7 @@ namespace SysSetupModule
             }
             else if (this.tstat == SysVar.TStat.Edit)
             {
+                cashClses.ID = Convert.ToInt32(this.txtID.Text);
                 if (soap.UpdatebCashClasses(FRTSysSoap.GetHeader(), cashClses))
                 {
                     MessageBox.Show("修改成功！", "提示", MessageBoxButtons.OK);

@@ -126,7 +126,14 @@ namespace FRTClient
             List<object> args = set.Select(k => values[k]).Concat(keys.Select(k => values[k])).ToList();
             string sql = "update " + table + " set " + string.Join(",", set.Select((k, i) => k + "=@p" + i))
                 + " where " + string.Join(" and ", keys.Select((k, i) => k + "=@p" + (set.Count + i)));
-            return Execute(sql, args.ToArray()) > 0;
+            try
+            {
+                return Execute(sql, args.ToArray()) > 0;
+            }
+            catch (SqliteException)
+            {
+                return false;
+            }
         }
 
         internal static bool Delete(string table, object row, params string[] keys)

@@ -19,6 +19,7 @@ namespace FRTClient.FRTSys
     /// </summary>
     public class bCashClasses
     {
+        public int? ID { get; set; }
         public string HotelID { get; set; }
         public string CLASSID { get; set; }
         public string CName { get; set; }

@@ -58,11 +58,11 @@ namespace FRTClient.FRTSys
         }
 
         /// <summary>
-        /// Updates the shift by HotelID and CLASSID (the caller sends no ID).
+        /// Updates the shift by HotelID and ID, so its CLASSID can change too.
         /// </summary>
         public bool UpdatebCashClasses(SoapHeader h, bCashClasses item)
         {
-            return Db.Update("bCashClasses", item, "HotelID", "CLASSID");
+            return Db.Update("bCashClasses", item, "HotelID", "ID");
         }
 
         public bool DeletebCashClasses(SoapHeader h, bCashClasses item)

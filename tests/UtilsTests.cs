@@ -91,6 +91,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ExcelExport_SavingToAFileShowsAFailure()
+        {
+            // No spreadsheet application is installed here, so the save fails and says so.
+            List<string> shown = Ui.Run(() => new ExcelExport().DictionaryToExcel2(Path.Combine(Path.GetTempPath(), "rpt.xls"),
+                new Dictionary<int, List<string>>(), new List<string> { "房号" }, 1, ""));
+            Assert.StartsWith("Error: ", Assert.Single(shown));
+        }
+
+        [Fact]
         public void JsonHelper_TableAndObjectRoundTrip()
         {
             DataTable dt = new DataTable();

@@ -405,8 +405,7 @@ namespace Utils
 
         /// <summary>
         /// Same layout as DictionaryToExcel, but the workbook is saved to filepath and the
-        /// application is closed with no window. Failures are caught and not reported to the caller
-        /// or the user.
+        /// application is closed with no window. Any failure is shown in a message box.
         /// </summary>
         public void DictionaryToExcel2(string filepath, Dictionary<int, List<string>> list, List<string> lheads, int colcount, string caption)
         {
@@ -533,6 +532,7 @@ namespace Utils
                 ss += e.Message;
                 ss += " Line: ";
                 ss += e.Source;
+                MessageBox.Show(ss, "Error");
             }
         }
 

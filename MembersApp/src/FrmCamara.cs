@@ -215,6 +215,8 @@ namespace MembersApp
 
         private void hButton1_Click(object sender, EventArgs e)
         {
+                try
+                {
             // Files from an earlier take are removed first, so a leftover photo can never be
             // loaded as this one.
             if (File.Exists(@"\MBPhoto.bmp"))
@@ -229,8 +231,6 @@ namespace MembersApp
                 // rather than in the working folder.
                 cmr.GrabImage(@"\MBPhoto.bmp");
        
-                try
-                {
 
                     imgConvert.BMPToJPG(@"\MBPhoto.bmp", @"\MBPhoto.jpg");
 
@@ -254,7 +254,8 @@ namespace MembersApp
                 }
                 catch (Exception ex)
                 {
-                    // If grabbing, conversion or loading fails, newImage keeps any earlier photo.
+                    // If removing, grabbing, conversion or loading fails, newImage keeps any
+                    // earlier photo.
                     HotelMessageBox.Show("打开文件出错：" + Environment.NewLine + ex.Message);
 
                 }

@@ -55,6 +55,5 @@ int GetLastErrno(void)
 
 void StrErrno(int nErrno, char *Str, int lenOfStr)
 {
-    /* short texts: callers pass a small buffer */
-    snprintf(Str, lenOfStr < 16 ? lenOfStr : 16, "%s", nErrno == 1 ? "空卡" : nErrno == 2 ? "写卡失败" : "未知错误");
+    snprintf(Str, lenOfStr, "%s", nErrno == 1 ? "空卡" : nErrno == 2 ? "写卡失败" : "未知错误");
 }

@@ -106,7 +106,7 @@ namespace MyLockDll.LockKind
         /// <returns></returns>
         public override bool ReadLockCard()
         {
-            StringBuilder sb = new StringBuilder();
+            StringBuilder sb = new StringBuilder(20);
             CardInfo ci = new CardInfo();
             ci.Reserved1 = 0;
             ci.Reserved2 = 0;
@@ -158,7 +158,7 @@ namespace MyLockDll.LockKind
         public override bool WriteLockCard()
         {
             IniHelper hp = new IniHelper(configpath);
-            StringBuilder sb = new StringBuilder();
+            StringBuilder sb = new StringBuilder(20);
             try
             {
                 CardInfo ci = new CardInfo();
@@ -276,7 +276,7 @@ namespace MyLockDll.LockKind
         /// </summary>
         public override bool CancelLockCard()
         {
-            StringBuilder sb = new StringBuilder();
+            StringBuilder sb = new StringBuilder(20);
             int iRet = DestroyGuestCard(Port, RegCode);
             if (iRet == -1)
             {

@@ -111,5 +111,21 @@ namespace Tests
             Assert.Equal(DialogResult.Yes, box.DialogResult);
             box.Close();
         }
+
+        [Fact]
+        public void HButtons_GiveTheirFormTheirDialogResult()
+        {
+            Form f = new Form();
+            HButton ok = new HButton { DialogResult = DialogResult.OK };
+            HFlatButton cancel = new HFlatButton { DialogResult = DialogResult.Cancel };
+            f.Controls.Add(ok);
+            f.Controls.Add(cancel);
+            f.Show();
+            ok.PerformClick();
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            cancel.PerformClick();
+            Assert.Equal(DialogResult.Cancel, f.DialogResult);
+            f.Close();
+        }
     }
 }

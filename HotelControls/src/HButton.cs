@@ -395,8 +395,18 @@ namespace HotelControls
         }
 
         /// <summary>
-        /// Raises Click directly, with no DialogResult handling.
+        /// A click, by mouse or PerformClick, gives the form this button's DialogResult, as a Button does.
         /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = this.FindForm();
+            if (form != null && this.buttonDialogResult != DialogResult.None)
+            {
+                form.DialogResult = this.buttonDialogResult;
+            }
+            base.OnClick(e);
+        }
+
         public void PerformClick()
         {
             OnClick(EventArgs.Empty);

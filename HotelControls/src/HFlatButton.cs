@@ -405,6 +405,18 @@ namespace HotelControls
         public void NotifyDefault(bool value)
         {
         }
+        /// <summary>
+        /// A click, by mouse or PerformClick, gives the form this button's DialogResult, as a Button does.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = this.FindForm();
+            if (form != null && buttonDialogResult != DialogResult.None)
+            {
+                form.DialogResult = buttonDialogResult;
+            }
+            base.OnClick(e);
+        }
         public void PerformClick()
         {
             OnClick(EventArgs.Empty);

@@ -46,6 +46,23 @@ namespace Tests
                 Assert.StartsWith(room, reader.ReadInfo.RoomNO);
         }
 
+        [Fact]
+        public void KAMAVALock_numbers_cards_by_their_start_hour_and_stops_past_63()
+        {
+            IniHelper ini = new IniHelper(LockBaseClass.configpath);
+            ini.WriteValue("KAMAVALock", "LastTime", "");
+            ini.WriteValue("KAMAVALock", "LastID", "");
+            DateTime beg = DateTime.Now.AddHours(3);
+            LockData d = new LockData { Rno = "8101", LockNo = "020101", DtBeg = beg, DtEnd = beg.AddDays(1), TimeUnit = 2, TimeLen = 1 };
+            Assert.True(LockBaseClass.CreateMyLockDll("KAMAVALock", d).WriteLockCard());
+            Assert.True(LockBaseClass.CreateMyLockDll("KAMAVALock", d).WriteLockCard());
+            Assert.Equal("2", ini.ReadValue("KAMAVALock", "LastID"));
+            ini.WriteValue("KAMAVALock", "LastID", "64");
+            LockBaseClass third = LockBaseClass.CreateMyLockDll("KAMAVALock", d);
+            Assert.False(third.WriteLockCard());
+            Assert.Contains("63", third.LastError);
+        }
+
         [Theory]
         [InlineData("KAMAVALock", "COM3")]
         [InlineData("MakeCard", "3")]

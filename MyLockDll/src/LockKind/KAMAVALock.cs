@@ -195,10 +195,10 @@ namespace MyLockDll.LockKind
                     }
                     LastID = hp.ReadValue(iniSection, "LastID");
                     Num = 0;
-                    // The limit is checked against the current hour, but numbering below follows
-                    // the card's start hour. Example: LastID "5" for the current hour gives Num 5,
-                    // and a card starting this hour gets 6.
-                    if (DateTime.Now.ToString("yyyyMMddHH") == LastTime)
+                    // Cards are counted by their start hour, for the limit as for the numbering
+                    // below. Example: LastID "5" for the card's start hour gives Num 5, and the
+                    // card gets 6.
+                    if (_LockData.DtBeg.Value.ToString("yyyyMMddHH") == LastTime)
                     {
                         if (!string.IsNullOrEmpty(LastID))
                             Num = (UInt16)Int16.Parse(LastID);
@@ -206,7 +206,7 @@ namespace MyLockDll.LockKind
                         // and is refused here.
                         if (Num > 63)
                         {
-                            LastError = DateTime.Now.ToString("yyyyMMddHH") + " 大于一时制卡数量63";
+                            LastError = LastTime + " 大于一时制卡数量63";
                             return false;
                         }
                     }

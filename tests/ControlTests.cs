@@ -113,18 +113,18 @@ namespace Tests
         }
 
         [Fact]
-        public void HButtons_GiveTheirFormTheirDialogResult()
+        public void DrawnButtons_GiveTheirFormTheirDialogResult()
         {
             Form f = new Form();
-            HButton ok = new HButton { DialogResult = DialogResult.OK };
-            HFlatButton cancel = new HFlatButton { DialogResult = DialogResult.Cancel };
-            f.Controls.Add(ok);
-            f.Controls.Add(cancel);
             f.Show();
-            ok.PerformClick();
-            Assert.Equal(DialogResult.OK, f.DialogResult);
-            cancel.PerformClick();
-            Assert.Equal(DialogResult.Cancel, f.DialogResult);
+            foreach (Control b in new Control[] { new HButton(), new HFlatButton(), new HNoBotButton(), new MyToolBarButton(), new BaseFormButton() })
+            {
+                f.Controls.Add(b);
+                f.DialogResult = DialogResult.None;
+                ((IButtonControl)b).DialogResult = DialogResult.OK;
+                ((IButtonControl)b).PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
             f.Close();
         }
     }

@@ -127,6 +127,15 @@ namespace BaseForm
         public void NotifyDefault(bool value)
         {
         }
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = this.FindForm();
+            if (form != null && this.DialogResult != DialogResult.None)
+            {
+                form.DialogResult = this.DialogResult;
+            }
+            base.OnClick(e);
+        }
         public void PerformClick()
         {
             this.OnClick(EventArgs.Empty);

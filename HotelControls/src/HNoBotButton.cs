@@ -199,6 +199,16 @@ namespace HotelControls
 
         }
 
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = this.FindForm();
+            if (form != null && this.buttonDialogResult != DialogResult.None)
+            {
+                form.DialogResult = this.buttonDialogResult;
+            }
+            base.OnClick(e);
+        }
+
         public void PerformClick()
         {
             OnClick(EventArgs.Empty);

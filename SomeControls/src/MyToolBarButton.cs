@@ -302,6 +302,17 @@ namespace SomeControls
         {
         }
 
+        protected override void OnClick(EventArgs e)
+        {
+            // A click, by mouse or PerformClick, gives the form this button's DialogResult.
+            Form form = this.FindForm();
+            if (form != null && myDialogResult != DialogResult.None)
+            {
+                form.DialogResult = myDialogResult;
+            }
+            base.OnClick(e);
+        }
+
         public void PerformClick()
         {
             // Click is raised only when the control can currently be selected.
